@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Shown exactly while OtherSims.otherSims is true, checked every frame.
+/// </summary>
+public class GUI_OtherSims_briefing : MonoBehaviour {
+	
+	public Texture2D tex;
+	
+	public virtual void Start () {
+		float x;
+		float y;
+		x = guiTexture.pixelInset.width;
+		y = guiTexture.pixelInset.height;
+		guiTexture.texture = tex;
+		guiTexture.enabled =false;
+		
+			
+	}
+	
+public virtual void Update (){
+			
+	var condition = true;
+	
+	if(OtherSims.otherSims == condition)
+		guiTexture.enabled = true;
+	
+	else
+		guiTexture.enabled = false;
+	}	
+}

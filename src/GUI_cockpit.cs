@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class GUI_cockpit : MonoBehaviour {
+
+	public virtual void Awake(){
+}
+
+
+public virtual void Update (){
+	
+	var condition = true;
+	// Cockpit check runs every frame but takes no action yet.
+	if(Flir_script.inCockpit == condition){
+	}
+}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Hellfire_destroy_12 : MonoBehaviour
+{
+    public void Update()
+	{
+		// Starts one delayed check per frame, so each result shows about 0.25 seconds late.
+		StartCoroutine(Check());
+		
+	}
+
+    public IEnumerator Check()
+	{
+		var t=true;
+		yield return new WaitForSeconds(0.25f);
+		if(Fuel.refuel == t && Create_missile.helfire_number == 16)
+		{
+		   renderer.enabled = true;
+		   Hellfire_destroy.all_hellfires_refill = true;
+		}
+		// Hides only while the shared refill flag is set, and a count of 0 clears it.
+		if(Hellfire_destroy.all_hellfires_refill == t && Create_missile.justFired == t && Create_missile.helfire_number == 3)
+		{
+		    renderer.enabled = false; 
+		}
+		if(Create_missile.helfire_number == 0)
+		{
+		   Hellfire_destroy.all_hellfires_refill = false;
+		   renderer.enabled = false;
+		}		   
+		yield return null;
+	}
+}

@@ -1,0 +1,85 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Shows a calibration hint sized for the screen width, fades it, and removes it after calibration
+/// or 5 seconds.
+/// </summary>
+[System.Serializable]
+public class NOTE_calibrate : MonoBehaviour
+{
+    public Texture2D tex;
+    public IEnumerator Start()
+    {
+        // Only these widths are matched exactly; other widths above 1024 keep the inset set in the
+        // scene.
+        if (Screen.width == 2560)
+        {
+            guiTexture.pixelInset = new Rect((float)0, (float)0, (float)600, (float)200);
+        }
+        else if (Screen.width == 1920)
+        {
+            guiTexture.pixelInset = new Rect((float)-5, (float)0, 450f, 150f);
+        }
+        else if (Screen.width == 1280)
+        {
+            guiTexture.pixelInset = new Rect((float)-10, (float)0, (float)300, (float)100);
+        }
+        else if (Screen.width == 1440)
+        {
+            guiTexture.pixelInset = new Rect((float)-15, (float)0, (float)300, (float)100);
+        }
+        else if (Screen.width == 1024)
+        {
+            guiTexture.pixelInset = new Rect((float)-20, (float)0, (float)300, (float)100);
+        }
+        else if (Screen.width < 1024)
+        {
+            guiTexture.pixelInset = new Rect((float)-20, (float)0, (float)300, (float)100);
+        }
+        guiTexture.texture = tex;
+        yield return StartCoroutine_Auto(Fade(1f, 0f, 2f));
+    }
+
+    public void Update()
+    {
+        bool Completed = true;
+        if (helicopter_script.calibratePressed == Completed)
+        {
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+        else
+        {
+        	// Runs every frame, so a new 5-second Wait starts each frame; the first one to finish
+        	// destroys the object.
+        	this.StartCoroutine_Auto(this.Wait());
+        }
+    }
+
+    public IEnumerator Fade(float startLevel, float endLevel, float duration)
+    {
+        // Here the factor is 0.5, so the fade lasts twice duration: 2 gives 4 seconds.
+        float speed = 0.5f / duration;
+        float t = 0;
+        while (t < 1f)
+        {
+            float alpha = Mathf.Lerp(startLevel, endLevel, t);
+            Color guiTextureColor = guiTexture.color;
+            float num = guiTextureColor.a = alpha;
+            Color color = guiTexture.color = guiTextureColor;
+            yield return null;
+            t += Time.deltaTime * speed;
+        }
+    }
+
+
+    public IEnumerator Wait()
+    {
+        yield return new WaitForSeconds((float)5);
+        UnityEngine.Object.Destroy(this.gameObject);
+    }
+    public void Main()
+    {
+    }
+   
+}

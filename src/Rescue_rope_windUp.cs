@@ -1,0 +1,28 @@
+[System.Serializable]
+public class Rescue_rope_windUp : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.GameObject[] chains;
+    
+    public Rescue_rope_windUp()
+    {
+    }
+    
+    public virtual void Start()
+    {
+    }
+    
+    public virtual void Update()
+    {
+        bool boo = true;
+        if (Rescue_trigger.rescuing == boo)
+        {
+            // While a rescue is in progress, this moves up 10 units per second along its own up
+            // axis, independent of frame rate.
+            this.transform.Translate(UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * 10);
+        }
+    }
+    
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Sipka : MonoBehaviour {
+	public Transform Target;
+	
+	public virtual void Update ()   {
+
+		bool on = true;
+		
+		// The arrow is visible only in third-person view with the map open.
+		if (((Flir_script.inThird == on) && (Map_script.showMap == on)))
+			renderer.enabled = true;
+		
+		else
+			renderer.enabled = false;
+
+
+		if (!Flir_script.inFlir) {
+			// Follows the target's x and z but keeps its own height.
+			transform.position = new Vector3(Target.position.x,transform.position.y,Target.position.z);
+			int zeroX = 0;
+			Quaternion rotationX = transform.rotation;
+			rotationX.x = zeroX;
+			transform.rotation = rotationX;
+			// Copies the target's yaw between the two quaternion edits.
+			float targetYaw = Target.eulerAngles.y;
+			Vector3 angles = transform.eulerAngles;
+			angles.y = targetYaw;
+			transform.eulerAngles = angles;
+			int zeroZ = 0;
+			Quaternion rotationZ = transform.rotation;
+			rotationZ.z = zeroZ;
+			transform.rotation = rotationZ;
+		}
+		
+	}
+
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SoundScript : MonoBehaviour {
+	public AudioSource helicopterSound;
+	
+	float currentSoundTime = new float();
+	
+	/// <summary>
+	/// Pausing stores the playback position. Resuming calls Play first and then seeks, so the sound
+	/// continues from where it stopped.
+	/// </summary>
+	public virtual void OnApplicationPause ( bool tempBool  )   {
+
+		if (tempBool)
+			currentSoundTime = helicopterSound.time;
+		
+		else {
+			helicopterSound.Play();
+			helicopterSound.time = currentSoundTime;
+		}
+		
+	}
+
+}

@@ -1,0 +1,78 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Text_hellfire : MonoBehaviour {
+	public TextMesh Text;
+	
+	bool apache;
+	
+	string napis_velky;
+	
+	string napis;
+
+	static public string gunCount;
+
+	
+	public virtual void Awake ()   {
+
+		// The vehicle preference is read only once, in Awake.
+		if ((PlayerPrefs.GetString("vehicle") == "apache")) {
+			apache = true;
+			
+			napis_velky = "HELLFIRE";
+			
+			napis = "Hellfire";
+		}
+
+		else {
+			apache = false;
+			
+			// napis_velky stays null here; it is read only when apache is true.
+			napis = "Missiles";
+		}
+		
+	}
+
+	
+	public virtual void Update ()   {
+
+		bool on = true;
+		
+		if ((Flir_script.inCockpit == on))
+			if (!helicopter_script.crashedHelicopter) {
+				renderer.enabled = true;
+
+				if ((HUD_color.hudColor == 1))
+					renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+
+				if ((HUD_color.hudColor == 2))
+					renderer.material.color = new Color(1, 0, (float)0.0F, 1);
+
+				if ((HUD_color.hudColor == 3))
+					renderer.material.color = Color.yellow;
+
+				// Only the apache uses the upper-case label, and only in cockpit view.
+				if ((apache == on))
+					gunCount = (napis_velky + ": " + Create_missile.helfire_number);
+
+				else
+					gunCount = (napis + ": " + Create_missile.helfire_number);
+
+				Text.text = gunCount;
+			}
+
+			else
+				renderer.enabled = false;
+		
+		else {
+			// Outside the cockpit it shows the mixed-case label in green on any vehicle, even
+			// after a crash.
+			renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+			renderer.enabled = true;
+			gunCount = (napis + ": " + Create_missile.helfire_number);
+			Text.text = gunCount;
+		}
+		
+	}
+
+}

@@ -1,0 +1,91 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Text_rockets : MonoBehaviour
+{
+	public TextMesh Text;
+
+	[NonSerialized]
+	public static string gunCount;
+
+	private bool apache;
+
+	private string napis_velky;
+
+	private string napis;
+
+	/// <summary>
+	/// The vehicle is read once here, so a later change to the "vehicle" pref does not relabel this
+	/// text.
+	/// </summary>
+	public virtual void Awake()
+	{
+		if (PlayerPrefs.GetString("vehicle") == "apache")
+		{
+			apache = true;
+			napis_velky = "HYDRA";
+			napis = "Hydra";
+		}
+		else
+		{
+			apache = false;
+			// napis_velky stays null on this path; it is read only when apache is true.
+			napis = "Rockets";
+		}
+	}
+
+	public virtual void Update()
+	{
+		bool isOn = true;
+		if (Flir_script.inCockpit == isOn)
+		{
+			if (!helicopter_script.crashedHelicopter)
+			{
+				((Component)this).renderer.enabled = true;
+				// A hudColor outside 1 to 3 leaves the material color as it was.
+				if (HUD_color.hudColor == 1)
+				{
+					((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
+				}
+				if (HUD_color.hudColor == 2)
+				{
+					((Component)this).renderer.material.color = new Color(1f, 0f, 0f, 1f);
+				}
+				if (HUD_color.hudColor == 3)
+				{
+					((Component)this).renderer.material.color = Color.yellow;
+				}
+				if (apache == isOn)
+				{
+					// The count always comes from apache_rockets.bullet_amount whatever the
+					// vehicle, e.g. "HYDRA: 14".
+					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), (object)apache_rockets.bullet_amount);
+				}
+				else
+				{
+					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), (object)apache_rockets.bullet_amount);
+				}
+				Text.text = gunCount;
+			}
+			else
+			{
+				((Component)this).renderer.enabled = false;
+			}
+		}
+		else if (Flir_script.inThird == isOn)
+		{
+			((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
+			((Component)this).renderer.enabled = true;
+			// Third-person view always uses green and the mixed-case name, so the apache shows
+			// "Hydra" here.
+			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), (object)apache_rockets.bullet_amount);
+			Text.text = gunCount;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Text_rockets_uh1 : MonoBehaviour {
+	public TextMesh Text;
+	
+	static public string gunCount;
+	
+	public virtual void Update ()   {
+
+		// Shows the apache_rockets count, and is hidden once crashed.
+		if (!helicopter_script.crashedHelicopter) {
+			renderer.enabled = true;
+			renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+			gunCount = ("Rockets" + ": " + apache_rockets.bullet_amount);
+			Text.text = gunCount;
+		}
+
+		else
+			renderer.enabled = false;
+		
+	}
+
+}

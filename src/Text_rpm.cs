@@ -1,0 +1,42 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Text_rpm : MonoBehaviour
+{
+	public TextMesh Text;
+
+	[NonSerialized]
+	public static string rpms;
+
+	/// <summary>
+	/// Hidden in every view but the cockpit, and also after a crash.
+	/// </summary>
+	public virtual void Update()
+	{
+		bool isOn = true;
+		if (Flir_script.inCockpit == isOn)
+		{
+			if (!helicopter_script.crashedHelicopter)
+			{
+				((Component)this).renderer.enabled = true;
+				// Gives e.g. "ENG RPM:  87 %", with two spaces after the colon.
+				rpms = RuntimeServices.op_Addition(RuntimeServices.op_Addition("ENG RPM:  ", (object)Dashboard_Gauges_Script.rpmInt), " %");
+				Text.text = rpms;
+			}
+			else
+			{
+				((Component)this).renderer.enabled = false;
+			}
+		}
+		else
+		{
+			((Component)this).renderer.enabled = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,80 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Text_rychlost : MonoBehaviour
+{
+	public TextMesh Text;
+
+	[NonSerialized]
+	public static string rychlost;
+
+	public virtual void Update()
+	{
+		bool isOn = true;
+		if (Flir_script.inCockpit == isOn)
+		{
+			if (!helicopter_script.crashedHelicopter)
+			{
+				((Component)this).renderer.enabled = true;
+				// A hudColor outside 1 to 3 keeps the previous color.
+				if (HUD_color.hudColor == 1)
+				{
+					((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
+				}
+				if (HUD_color.hudColor == 2)
+				{
+					((Component)this).renderer.material.color = new Color(1f, 0f, 0f, 1f);
+				}
+				if (HUD_color.hudColor == 3)
+				{
+					((Component)this).renderer.material.color = Color.yellow;
+				}
+				// Apache is tested first, so it wins if ka50 is also set. Both show the bare
+				// number with no label or unit.
+				if (Flir_script.Apache == isOn)
+				{
+					// Dividing by 2.532 gives knots, e.g. 506 becomes 199.8, shown as 200.
+					// Mathf.Round sends an exact .5 to the even number.
+					rychlost = RuntimeServices.op_Addition(string.Empty, (object)Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f));
+					Text.text = rychlost;
+				}
+				else if (Text_vyska.ka50 == isOn)
+				{
+					rychlost = RuntimeServices.op_Addition(string.Empty, (object)Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f));
+					Text.text = rychlost;
+				}
+				else
+				{
+					rychlost = RuntimeServices.op_Addition(RuntimeServices.op_Addition("SPD: ", (object)Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f)), " kts");
+					Text.text = rychlost;
+				}
+			}
+			else
+			{
+				((Component)this).renderer.enabled = false;
+			}
+		}
+		else if (Flir_script.inThird == isOn)
+		{
+			// In third-person view the ka50 text stays hidden. Other vehicles show it in fixed
+			// green regardless of hudColor.
+			if (!Text_vyska.ka50)
+			{
+				((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
+				rychlost = RuntimeServices.op_Addition(RuntimeServices.op_Addition("SPD: ", (object)Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f)), " kts");
+				Text.text = rychlost;
+				((Component)this).renderer.enabled = true;
+			}
+			else
+			{
+				((Component)this).renderer.enabled = false;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,70 @@
+using UnityEngine;
+
+public class Texture_change : MonoBehaviour {
+	
+	public GameObject BHOT;
+	public GameObject WHOT;	
+	private Texture texture;
+	public Texture whiteTex;
+	static public bool prepinac;
+	
+	bool apache;
+
+	void Awake()
+	{
+		// Stores the starting texture so it can be restored after FLIR swaps in whiteTex.
+		texture = gameObject.renderer.material.mainTexture;
+
+		BHOT = GameObject.Find("FLIR_BHOT");
+		WHOT = GameObject.Find("FLIR_WHOT");
+
+		
+		if (PlayerPrefs.GetString("vehicle") == "apache" || PlayerPrefs.GetString("vehicle") == "ka50") apache = true; else apache = false;	
+
+
+        
+	}
+	
+    
+	void Update()
+	{
+		
+		// Only apache and ka50 vehicles reach this. For other vehicles the material is never
+		// changed after Awake.
+		if (apache == true)
+		{
+		if (Flir_script.inFlir == true)
+		{
+		if (DTV_script.dtvOn == true)
+		{
+		gameObject.renderer.material.	mainTexture = texture;
+		gameObject.renderer.material.color = new Color(0.6f,0.6f,0.6f,1.0f);
+		}
+		else if (BHOT.active == true) {
+        gameObject.renderer.material.color = new Color(0.1f,0.1f,0.1f,1.0f);
+       
+		}
+		else { 
+		gameObject.renderer.material.mainTexture = whiteTex;
+        gameObject.renderer.material.color = new Color(1.0f,1.0f,1.0f,1.0f);
+		}	
+		}	
+		else
+		{
+		// Texture and tint are written only when the texture differs from the stored one.
+		if (gameObject.renderer.material.mainTexture != texture)
+		{
+		gameObject.renderer.material.mainTexture = texture;
+        gameObject.renderer.material.color = new Color(0.6f,0.6f,0.6f,1.0f);
+		}		
+		}
+
+		}
+		
+	
+	
+        
+        
+    }
+
+}

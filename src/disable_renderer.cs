@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class disable_renderer : MonoBehaviour {
+
+	public GameObject packa;
+	
+	public void Update () {
+		bool test = true;
+		// Hides packa while paused and reactivates it every frame otherwise.
+		if(Pause_script.pauseValue == test)
+			packa.active = false;
+		else
+			packa.active = true;
+	}
+}

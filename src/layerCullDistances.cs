@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public partial class layerCullDistances : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        // One slot per Unity layer, 0 to 31.
+        float[] distances = new float[32];
+        float[] distances1 = new float[32];
+        float[] distances2 = new float[32];
+        float[] distances3 = new float[32];
+        // A zero slot keeps the camera's far clip for that layer, and a nonzero slot culls the
+        // layer beyond 500 units.
+        distances[24] = 500;
+        distances1[29] = 500;
+        distances2[30] = 500;
+        distances3[31] = 500;
+        camera.layerCullDistances = distances;
+        camera.layerCullDistances = distances1;
+        camera.layerCullDistances = distances2;
+        camera.layerCullDistances = distances3;
+    }
+    public virtual void Main()
+    {
+    }
+}

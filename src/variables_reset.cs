@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[System.Serializable]
+public class variables_reset : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool musicPlay;
+
+	public variables_reset()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		// Music starts enabled whenever this object wakes.
+		variables_reset.musicPlay = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
