@@ -9,6 +9,7 @@ using UnityEngine;
 [System.Serializable]
 public class MouseLook : MonoBehaviour
 {
+    public enum RotationAxes { MouseXAndY }
     public RotationAxes axes = RotationAxes.MouseXAndY;
     public float sensitivityX = 15f;
     public float sensitivityY = 15f;

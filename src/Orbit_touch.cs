@@ -47,6 +47,17 @@ public partial class Orbit_touch : MonoBehaviour {
 			transform.position = position;
 	}
 	
+	/// <summary>
+	/// A drag turns the camera around its target; the height angle stays within its limits.
+	/// </summary>
+	public void FingerGestures_OnDragMove(Vector2 fingerPos, Vector2 delta)
+	{
+		x += delta.x * xSpeed * 0.002f;
+		y -= delta.y * ySpeed * 0.002f;
+		y = ClampAngle(y, yMinLimit, yMaxLimit);
+		Apply ();
+	}
+
 	public IEnumerator Delay()
 	{
 		yield return new WaitForSeconds(0.1f);

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Firing range of rpg_rotation: inRadius holds while the player is inside.
+/// </summary>
+[System.Serializable]
+public class rpg_radius : MonoBehaviour {
+
+	[System.NonSerialized]
+	public static bool inRadius;
+	public GameObject player;
+
+	public void Awake() {
+		inRadius = false;
+	}
+
+	public void OnTriggerEnter(Collider other) {
+		if (other.gameObject == player)
+			inRadius = true;
+	}
+
+	public void OnTriggerExit(Collider other) {
+		if (other.gameObject == player)
+			inRadius = false;
+	}
+}
