@@ -51,7 +51,7 @@ public class Flir_script_gun : MonoBehaviour {
 
 	public virtual void  Awake (){
 		useGUILayout = false; 
-		if (Application.loadedLevelName != "Main_menu" && Application.loadedLevelName != "LO_Main_menu")
+		if (Application.loadedLevelName != "Main_menu" && Application.loadedLevelName != "Main_menu_LO")
 			QualitySettings.currentLevel = QualityLevel.Good;
 
 		// Statics outlive scene loads, so gun view is reset for each new scene.
