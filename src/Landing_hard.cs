@@ -64,13 +64,8 @@ public class Landing_hard : MonoBehaviour
 	public virtual void OnCollisionEnter(Collision collision)
 	{
 		bool mask00 = true;
-		// The gear sound is chosen only inside the branch for speeds above 4, and that branch is
-		// checked after the one for speeds above 1.
-		if (collision.relativeVelocity.magnitude > 1)
-		{
-			sound_Land_Hard.Play();
-		}
-		else if (collision.relativeVelocity.magnitude > 4)
+		// Above 4 the gear sound plays while the gear holds; between 1 and 4 the plain thud.
+		if (collision.relativeVelocity.magnitude > 4)
 		{
 			if (!helicopter_script.gearDestroyed)
 			{
@@ -80,6 +75,10 @@ public class Landing_hard : MonoBehaviour
 			{
 				sound_Land_Hard.Play();
 			}
+		}
+		else if (collision.relativeVelocity.magnitude > 1)
+		{
+			sound_Land_Hard.Play();
 		}
 		// Impacts faster than 20 are not graded.
 		if (!(collision.relativeVelocity.magnitude <= 20))
@@ -126,16 +125,35 @@ public class Landing_hard : MonoBehaviour
 		}
 	}
 
+	// Each grade is earned once: its flag and key are set and the achievement sound plays.
 	public virtual void Landing()
 	{
+		if (!landing)
+		{
+			landing = true;
+			PlayerPrefs.SetInt("landing", 1);
+			achievement_audio.audio.Play();
+		}
 	}
 
 	public virtual void LandingHard()
 	{
+		if (!landing_hard)
+		{
+			landing_hard = true;
+			PlayerPrefs.SetInt("landing_hard", 1);
+			achievement_audio.audio.Play();
+		}
 	}
 
 	public virtual void LandingPerfect()
 	{
+		if (!landing_perfect)
+		{
+			landing_perfect = true;
+			PlayerPrefs.SetInt("landing_perfect", 1);
+			achievement_audio.audio.Play();
+		}
 	}
 
 	public virtual void Update()

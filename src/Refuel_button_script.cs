@@ -116,6 +116,13 @@ public class Refuel_button_script : UnityEngine.MonoBehaviour
                     // refueled stays true after the tap. In this class only Awake clears
                     // refuelBtnPressed, and nothing clears refueled.
                     refueled = true;
+                    // The first refuel ever earns its achievement.
+                    if (!refuel_achievement)
+                    {
+                        refuel_achievement = true;
+                        UnityEngine.PlayerPrefs.SetInt("refuel", 1);
+                        this.achievement_audio.audio.Play();
+                    }
                 }
             }
         }

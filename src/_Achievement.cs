@@ -49,6 +49,12 @@ public class _Achievement : MonoBehaviour {
 	{	
 		csScript = (GameKitXT)GetComponent(typeof(GameKitXT));
 	}
+
+	void Update ()
+	{
+		if (helicopter_script.crashedHelicopter == true && !crashed)
+			StartCoroutine(Crashes());
+	}
 	
   public IEnumerator Check()
         {

@@ -20,8 +20,11 @@ public class collider_reka : MonoBehaviour {
 	}
 
 	public void OnTriggerEnter(Collider other) {
-		// Only the player helicopter sets the flag.
-		if (other.gameObject == player_Helicopter && water_land == false)
+		// Only the player helicopter earns it, once: saved, with the achievement sound.
+		if (other.gameObject == player_Helicopter && water_land == false) {
 			water_land = true;
+			PlayerPrefs.SetInt("land_on_water", 1);
+			achievement_audio.audio.Play();
+		}
 	}
 }
