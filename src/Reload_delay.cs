@@ -17,6 +17,12 @@ public class Reload_delay : UnityEngine.MonoBehaviour
     
     public virtual void DestroyNow()
     {
+        if (this.gameObject)
+        {
+            if (this.detachChildren)
+                this.transform.DetachChildren();
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
     }
     
     public virtual void Main()

@@ -6,6 +6,10 @@ public class ThankYou : MonoBehaviour {
 	void Awake () {
 			guiTexture.enabled = false;
 	}
+
+	void Start () {
+			StartCoroutine(Delay());
+	}
         /// <summary>
         /// The texture appears 2 seconds after start, stays 5 seconds, then is hidden.
         /// </summary>
