@@ -1,5 +1,5 @@
 // The flight part of a level: the helicopter's scripts, its controls and instruments, fuel and the
-// refuel pad, the HUD texts and cockpit HUD, pause and game over.
+// refuel pad, the HUD texts and cockpit HUD.
 using UnityEngine;
 
 public static partial class Scenes
@@ -95,15 +95,5 @@ public static partial class Scenes
         Part<horizont_cylinder>("horizont_cylinder", hud.transform, c => { c.hudTex = Tex("horizon_hud"); c.flirTex = Tex("horizon_flir"); });
         Add<fpm_color>(Part<fpm>("fpm", hud.transform).gameObject);
         Part<ladder_rotation>("ladder_rotation", hud.transform, l => l.player = h);
-
-        // Pause and game over.
-        Add<Pause_icon>(Gui("Pause_icon", 0.92f, 0.85f), p => p.pauseIcon = Tex("pause_icon"));
-        Add<Pause_script>(GuiCentred("Pause_script", 0.5f, 0.5f, 200, 90), p => p.guiResume = Tex("resume"));
-        Add<PauseMenu_script>(Gui("PauseMenu", 0.5f, 0.5f), p => p.guiResume = Tex("pause_menu"));
-        Add<PauseMenu_banner>(Gui("PauseMenu_banner", 0.5f, 0.5f, 256, 256), p => p.guiResume = Tex("banner"));
-        Add<SoundScript>(h, s => s.helicopterSound = h.audio);
-        Add<disable_renderer>(Go("disable_renderer"), d => d.packa = lever);
-        GameObject reklama = Go("reklama");
-        Add<GUI_GameOver>(GuiCentred("GUI_GameOver", 0.5f, 0.5f, 400, 200), g => { g.gameOverTexture = Tex("game_over"); g.reklama = reklama; });
     }
 }

@@ -1,4 +1,5 @@
-// The menu part: the start scene, the main menu, the missions list and the two loading scenes.
+// The menu part: the start scene, the main menu, the missions list and the two loading scenes;
+// in a level, pause and game over.
 using UnityEngine;
 
 public static partial class Scenes
@@ -61,5 +62,17 @@ public static partial class Scenes
     {
         Add<Loading_img>(Gui("Loading_img", 0, 0), l => l.guiTexture.texture = Tex("loading"));
         Add<Temp_scene_loader>(Go("Temp_scene_loader"));
+    }
+
+    static partial void AddPause(Flight f)
+    {
+        Add<Pause_icon>(Gui("Pause_icon", 0.92f, 0.85f), p => p.pauseIcon = Tex("pause_icon"));
+        Add<Pause_script>(GuiCentred("Pause_script", 0.5f, 0.5f, 200, 90), p => p.guiResume = Tex("resume"));
+        Add<PauseMenu_script>(Gui("PauseMenu", 0.5f, 0.5f), p => p.guiResume = Tex("pause_menu"));
+        Add<PauseMenu_banner>(Gui("PauseMenu_banner", 0.5f, 0.5f, 256, 256), p => p.guiResume = Tex("banner"));
+        Add<SoundScript>(f.heli, s => s.helicopterSound = f.heli.audio);
+        Add<disable_renderer>(Go("disable_renderer"), d => d.packa = GameObject.Find("paka"));
+        GameObject reklama = Go("reklama");
+        Add<GUI_GameOver>(GuiCentred("GUI_GameOver", 0.5f, 0.5f, 400, 200), g => { g.gameOverTexture = Tex("game_over"); g.reklama = reklama; });
     }
 }

@@ -170,7 +170,9 @@ public static partial class Scenes
         f.flirCamera = Go("Flir_camera", f.heli.transform, 0, -1, 3);
         Add<Camera>(f.flirCamera);
 
+        Add<Flir_script>(Gui("Flir_script", 0.42f, 0.85f));
         AddFlight(f);
+        AddPause(f);
         AddViews(f);
         AddWeapons(f);
         if (mission >= 0) AddMission(f);
@@ -199,6 +201,7 @@ public static partial class Scenes
     }
 
     static partial void AddFlight(Flight f);
+    static partial void AddPause(Flight f);
     static partial void AddViews(Flight f);
     static partial void AddWeapons(Flight f);
     static partial void AddMission(Flight f);
