@@ -69,7 +69,7 @@ public static partial class Scenes
         Add<Pause_icon>(Gui("Pause_icon", 0.92f, 0.85f), p => p.pauseIcon = Tex("pause_icon"));
         Add<Pause_script>(GuiCentred("Pause_script", 0.5f, 0.5f, 200, 90), p => p.guiResume = Tex("resume"));
         Add<PauseMenu_script>(Gui("PauseMenu", 0.5f, 0.5f), p => p.guiResume = Tex("pause_menu"));
-        Add<PauseMenu_banner>(Gui("PauseMenu_banner", 0.5f, 0.5f, 256, 256), p => p.guiResume = Tex("banner"));
+        Add<PauseMenu_banner>(Gui("PauseMenu_banner", 0.5f, 0.3f, 256, 256), p => p.guiResume = Tex("banner"));
         Add<SoundScript>(f.heli, s => s.helicopterSound = f.heli.audio);
         Add<disable_renderer>(Go("disable_renderer"), d => d.packa = GameObject.Find("paka"));
         GameObject reklama = Go("reklama");
