@@ -1,4 +1,6 @@
 // What every test shares: a fresh world with the example's scene builders, one test at a time.
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -6,9 +8,16 @@ using Xunit;
 
 public abstract class GameTest
 {
+    /// <summary>The scripts' static fields as a freshly started game holds them.</summary>
+    static readonly (FieldInfo field, object value)[] launch = typeof(helicopter_script).Assembly.GetTypes()
+        .Where(t => t.Namespace == null && !t.ContainsGenericParameters)
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, f.GetValue(null))).ToArray();
+
     protected GameTest()
     {
         Host.Reset();
+        foreach (var (field, value) in launch) field.SetValue(null, value);
         Scenes.RegisterAll();
     }
 
