@@ -67,7 +67,7 @@ public static partial class Scenes
         Add<paka>(lever);
         Add<GUI_tail_rotor>(Gui("GUI_tail_rotor", 0.02f, 0.02f));
         Add<GUI_tail_rotor_negative>(Gui("GUI_tail_rotor_negative", 0.12f, 0.02f));
-        Add<start_note>(GuiCentred("start_note", 0.5f, 0.5f, 256, 256), s => s.gui = Tex("start_note"));
+        Add<start_note>(GuiCentred("start_note", 0.45f, 0.2f, 256, 256), s => s.gui = Tex("start_note"));
 
         // Fuel: the pad under the starting point and its button.
         GameObject pad = Zone("refuel_pad", 0, 0, 0, 20, 2, 20);
