@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Gun fire button of the apache and the oh6. Each frame a finger rests on it, shooting is set; the weapon clears it after each shot.
+/// Gun fire button of the apache and the oh6. shooting is set each frame a finger rests on it and cleared once none does; the weapon also clears it after each shot.
 /// </summary>
 [System.Serializable]
 public class GUI_gun : MonoBehaviour {
@@ -14,9 +14,11 @@ public class GUI_gun : MonoBehaviour {
 	}
 
 	public void Update() {
+		bool resting = false;
 		foreach (Touch touch in Input.touches) {
 			if (touch.phase != TouchPhase.Ended && guiTexture.HitTest(touch.position))
-				shooting = true;
+				resting = true;
 		}
+		shooting = resting;
 	}
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Rocket fire button. Each frame a finger rests on it, shooting is set; the weapon clears it after each shot.
+/// Rocket fire button. shooting is set each frame a finger rests on it and cleared once none does; the weapon also clears it after each shot.
 /// </summary>
 [System.Serializable]
 public class GUI_rockets : MonoBehaviour {
@@ -14,9 +14,11 @@ public class GUI_rockets : MonoBehaviour {
 	}
 
 	public void Update() {
+		bool resting = false;
 		foreach (Touch touch in Input.touches) {
 			if (touch.phase != TouchPhase.Ended && guiTexture.HitTest(touch.position))
-				shooting = true;
+				resting = true;
 		}
+		shooting = resting;
 	}
 }
