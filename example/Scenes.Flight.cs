@@ -30,7 +30,6 @@ public static partial class Scenes
             l.sound_Land_Hard_Gear = SoundObject("sound_Land_Hard_Gear", h.transform);
         });
         Animator animator = Add<Animator>(h);
-        if (f.mission < 0 && !f.tutorial) Add<GUI_rotor>(Go("GUI_rotor"));
 
         // Controls, from the top left.
         GameObject engine = Gui("engine_button", 0.02f, 0.85f);
