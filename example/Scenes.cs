@@ -164,8 +164,6 @@ public static partial class Scenes
         Box(f.body, 3, 2, 8, true);
         Sound(f.heli);
 
-        // Before the rotors: their Awake puts the rotors back after a crash only in a sim level.
-        if (mission < 0 && !tutorial) Add<GUI_rotor>(Go("GUI_rotor"));
         f.mainRotor = Rotor(f, "main_Rotor", "MainRotor", 0, 1.6f, 0, 10, 0.4f, 10);
         f.tailRotor = Rotor(f, "rotor_Down", "DownRotor", 0, 1, -6, 0.4f, 2, 2);
 

@@ -23,9 +23,13 @@ public class Dashboard_Gauges_Script : MonoBehaviour {
 	public GameObject bingo_fuel_note;
 	private bool bingoCalled;
 
+	/// <summary>
+	/// Statics outlive a scene load, so the ground is measured here before any FixedUpdate reads it.
+	/// </summary>
 	public void Awake() {
 		bingo = false;
 		bingoCalled = false;
+		Physics.Raycast(transform.position, -Vector3.up, out groundHit);
 	}
 
 	public void Update() {

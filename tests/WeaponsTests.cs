@@ -5,11 +5,6 @@ using Xunit;
 
 public class WeaponsTests : GameTest
 {
-    // As at a launch: after an airborne crash in an earlier test the static ground hit stays over
-    // 2 m until the new level's first Update, so its first physics step starts an autorotation
-    // whose tail torque then turns the aircraft on the ground.
-    public WeaponsTests() => Dashboard_Gauges_Script.groundHit = default;
-
     static List<GameObject> Live(string name) => Host.objects.Where(o => o.inScene && o.name == name).ToList();
 
     static string Text(string name) => Find(name).GetComponent<TextMesh>().text;
