@@ -59,6 +59,5 @@ public static partial class Scenes
         GameObject reload = Go("Reload_delay", null, 0, 0, 20);
         Add<ParticleEmitter>(Go("reload_smoke", reload.transform));
         Add<Reload_delay>(reload, r => r.detachChildren = true);
-        Add<incoming_note>(Gui("incoming_note", 0.4f, 0.4f, 200, 60), n => n.incoming_tex = Tex("incoming"));
     }
 }

@@ -170,6 +170,8 @@ public class EffectsTests : GameTest
         GameObject tank = Find("tank");
         tank.transform.position = new Vector3(-100, 30, 100);
         GUITexture thanks = Find("ThankYou").guiTexture;
+        // The warning a launched rocket leaves, as rocket_destroy spawns it.
+        UnityEngine.Object.Instantiate(Host.objects.Single(o => o.isAsset && o.name == "incoming_note"));
         AudioSource chatter2 = Find("radio_chatter_2").audio;
         Assert.False(thanks.enabled);
 
@@ -195,9 +197,9 @@ public class EffectsTests : GameTest
         Prefab_destroy.movable = false;
         Assert.Null(Find("debris"));
         Host.Seconds(2.5f);
-        Assert.NotNull(Find("incoming_note"));
+        Assert.NotNull(Find("incoming_note(Clone)"));
         Host.Seconds(1);
-        Assert.Null(Find("incoming_note"));
+        Assert.Null(Find("incoming_note(Clone)"));
 
         ParticleEmitter smoke = Find("Kour").GetComponent<ParticleEmitter>();
         Host.Seconds(64);
