@@ -155,13 +155,15 @@ public static partial class Scenes
         Add<U3DXT.iOS.GameKit.GameKitXT>(f.achievements);
         Add<_Achievement>(f.achievements);
 
-        f.heli = Go("player_Helicopter", null, 0, 1, 0);
+        // The body sits low on its pivot: at rest the pivot is 0.7 m up, within the metre under
+        // which the scripts count the aircraft as on the ground.
+        f.heli = Go("player_Helicopter", null, 0, 0.7f, 0);
         f.heli.tag = "Player";
         if (vehicle == "mi8") Go("mi8", f.heli.transform);
         Add<Rigidbody>(f.heli, r => r.mass = 1000);
-        Box(f.heli, 3, 2, 8);
+        Box(f.heli, 3, 2, 8).center = new Vector3(0, 0.3f, 0);
         f.body = Go("Collider", f.heli.transform);
-        Box(f.body, 3, 2, 8, true);
+        Box(f.body, 3, 2, 8, true).center = new Vector3(0, 0.3f, 0);
         Sound(f.heli);
 
         f.mainRotor = Rotor(f, "main_Rotor", "MainRotor", 0, 1.6f, 0, 10, 0.4f, 10);

@@ -8,10 +8,6 @@ public class EffectsTests : GameTest
     // The lever down but the rotor still over 0.35, so fuel burns and there is no lift.
     const float Off = 0.36f;
 
-    // A crash clears these statics, and Rotor_Destruction_Script.Awake sets them again only when
-    // GUI_rotor has woken before it, which the level's order does not give.
-    public EffectsTests() => helicopter_script.main_Rotor_Active = helicopter_script.tail_Rotor_Active = true;
-
     static GameObject Heli => Find("player_Helicopter");
     static float Y => Heli.transform.position.y;
     static float Vy => Heli.rigidbody.velocity.y;
@@ -32,7 +28,7 @@ public class EffectsTests : GameTest
     /// <summary>Sinks at about this speed to the ground, then the lever down.</summary>
     static void Descend(float speed)
     {
-        for (int i = 0; i < 500 && Y > 1.05f; i++) SetLever(Vy > -speed ? Off : 0.99f);
+        for (int i = 0; i < 500 && Y > 0.75f; i++) SetLever(Vy > -speed ? Off : 0.99f);
         SetLever(Off);
         Host.Seconds(0.5f);
     }
@@ -109,8 +105,6 @@ public class EffectsTests : GameTest
         Assert.Equal(5, PlayerPrefs.GetInt("carrier_crashes"));
         Assert.Equal(2, Plays("_Achievements"));
         Assert.Empty(Host.errors);
-        // For the tests that follow, as the constructor does.
-        helicopter_script.main_Rotor_Active = helicopter_script.tail_Rotor_Active = true;
     }
 
     [Fact]

@@ -131,7 +131,7 @@ public class FlightTests : GameTest, IDisposable
         Host.Frame();
         Assert.True(Heli.GetComponent<helicopter_script>().autorotation);
         Host.Seconds(3);
-        Assert.InRange(Heli.transform.position.y, 0.99f, 1.01f);
+        Assert.InRange(Heli.transform.position.y, 0.69f, 0.71f);
         Assert.False(helicopter_script.crashedHelicopter);
         Assert.Empty(Host.errors);
     }
