@@ -20,8 +20,8 @@ namespace UnityEngine
     public sealed class Rigidbody : Component
     {
         public float mass = 1;
-        public float drag;
-        public float angularDrag = 0.05f;
+        internal float drag;
+        internal float angularDrag = 0.05f;
         public Vector3 velocity;
         public RigidbodyConstraints constraints;
         public bool freezeRotation;
