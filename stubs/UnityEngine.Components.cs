@@ -73,7 +73,7 @@ namespace UnityEngine
         Material instance;
 
         /// <summary>This renderer's own material.</summary>
-        public Material material { get => instance ??= new Material(); set => instance = value; }
+        public Material material => instance ??= new Material();
     }
 
     public sealed class TextMesh : Component

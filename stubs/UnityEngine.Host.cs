@@ -24,7 +24,6 @@ namespace UnityEngine
         static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<(MonoBehaviour owner, string method, double at)> invokes = new List<(MonoBehaviour, string, double)>();
-        static readonly List<(Object obj, double at)> timedDestroys = new List<(Object, double)>();
         static readonly List<Object> pendingDestroy = new List<Object>();
         static readonly List<MonoBehaviour> pendingAwake = new List<MonoBehaviour>();
         static readonly Dictionary<(Type, string), MethodInfo[]> methods = new Dictionary<(Type, string), MethodInfo[]>();
@@ -52,7 +51,6 @@ namespace UnityEngine
             builders.Clear();
             coroutines.Clear();
             invokes.Clear();
-            timedDestroys.Clear();
             pendingDestroy.Clear();
             pendingAwake.Clear();
             pendingLevel = null;
@@ -131,7 +129,6 @@ namespace UnityEngine
             objects.Clear();
             coroutines.Clear();
             invokes.Clear();
-            timedDestroys.Clear();
             pendingDestroy.Clear();
             Physics.Reset();
             Application.loadedLevelName = scene;
@@ -168,7 +165,7 @@ namespace UnityEngine
         /// <summary>The finger slides to a new point; the next frame sees it move.</summary>
         public static void Move(Vector2 position, int finger = 0) => Change(finger, t =>
         {
-            t.deltaPosition = position - t.position;
+            t.deltaPosition = new Vector2(position.x - t.position.x, position.y - t.position.y);
             t.position = position;
             t.phase = TouchPhase.Moved;
             return t;
@@ -330,11 +327,9 @@ namespace UnityEngine
             Call(b, "Awake");
         }
 
-        internal static void Destroy(Object obj, float delay)
+        internal static void Destroy(Object obj)
         {
-            if (obj == null) return;
-            if (delay > 0) timedDestroys.Add((obj, time + delay));
-            else pendingDestroy.Add(obj);
+            if (obj != null) pendingDestroy.Add(obj);
         }
 
         static void DestroyNow(Object obj)
@@ -525,11 +520,6 @@ namespace UnityEngine
             {
                 invokes.Remove(due);
                 if (!due.owner.destroyed) Call(due.owner, due.method);
-            }
-            foreach (var due in timedDestroys.Where(d => time >= d.at - 1e-6).ToList())
-            {
-                timedDestroys.Remove(due);
-                pendingDestroy.Add(due.obj);
             }
         }
     }

@@ -31,9 +31,8 @@ namespace UnityEngine
         public static Object Instantiate(Object original) => Host.Clone(original, null, null);
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Host.Clone(original, position, rotation);
 
-        /// <summary>Marks the object for removal at the end of the frame (or after t seconds).</summary>
-        public static void Destroy(Object obj) => Host.Destroy(obj, 0);
-        public static void Destroy(Object obj, float t) => Host.Destroy(obj, t);
+        /// <summary>Marks the object for removal at the end of the frame.</summary>
+        public static void Destroy(Object obj) => Host.Destroy(obj);
     }
 
     public sealed class GameObject : Object
@@ -42,11 +41,9 @@ namespace UnityEngine
         internal bool activeSelf = true;
         internal bool isAsset;
         internal int layer;
-        public string tag = "Untagged";
+        internal string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
-
-        public GameObject(string name)
+        internal GameObject(string name)
         {
             this.name = name;
             Host.objects.Add(this);
@@ -82,7 +79,7 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
         public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 
-        public T AddComponent<T>() where T : Component, new()
+        internal T AddComponent<T>() where T : Component, new()
         {
             var c = new T { gameObject = this };
             components.Add(c);
@@ -186,7 +183,7 @@ namespace UnityEngine
         internal Transform root => parentTransform == null ? this : parentTransform.root;
 
         /// <summary>The parent; setting it keeps the world position and rotation.</summary>
-        public Transform parent
+        internal Transform parent
         {
             get => parentTransform;
             set

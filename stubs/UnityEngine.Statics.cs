@@ -32,7 +32,7 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; internal set; }
+        internal int fingerId { get; set; }
         public Vector2 position { get; internal set; }
         public Vector2 deltaPosition { get; internal set; }
         public TouchPhase phase { get; internal set; }
