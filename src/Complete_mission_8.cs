@@ -20,11 +20,15 @@ public class Complete_mission_8 : MonoBehaviour {
 	}
 
 	public void Update() {
-		bool down = true;
+		splneno = AllDown(enemy);
+	}
+
+	/// <summary>True when no enemy has its Rigidbody left; missions 9 and 10 count theirs so too.</summary>
+	public static bool AllDown(GameObject[] enemy) {
 		foreach (GameObject target in enemy)
 			if (target.rigidbody)
-				down = false;
-		splneno = down;
+				return false;
+		return true;
 	}
 
 	public void OnTriggerEnter(Collider other) {

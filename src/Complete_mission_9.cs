@@ -20,11 +20,7 @@ public class Complete_mission_9 : MonoBehaviour {
 	}
 
 	public void Update() {
-		bool down = true;
-		foreach (GameObject target in enemy)
-			if (target.rigidbody)
-				down = false;
-		splneno = down;
+		splneno = Complete_mission_8.AllDown(enemy);
 	}
 
 	public void OnTriggerEnter(Collider other) {
