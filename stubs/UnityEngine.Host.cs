@@ -92,7 +92,7 @@ namespace UnityEngine
         /// Runs scene-building code: the objects it makes wake (Awake) together once it returns,
         /// as a loaded scene's objects do, so fields set by the builder are in place first.
         /// </summary>
-        public static void Build(Action build)
+        static void Build(Action build)
         {
             bool outer = !building;
             building = true;

@@ -87,13 +87,11 @@ namespace UnityEngine
     {
         /// <summary>The other body's velocity less this one's, at the moment of contact.</summary>
         public Vector3 relativeVelocity { get; internal set; }
-        internal GameObject gameObject;
     }
 
     public struct RaycastHit
     {
         public float distance { get; internal set; }
-        internal Collider collider;
     }
 
     public static class Physics
@@ -131,7 +129,7 @@ namespace UnityEngine
                 if (near < best)
                 {
                     best = near;
-                    hitInfo = new RaycastHit { distance = near, collider = c };
+                    hitInfo = new RaycastHit { distance = near };
                 }
             }
             return best < float.MaxValue;
@@ -256,8 +254,8 @@ namespace UnityEngine
             touching.Add((a, c));
             if (contacts.Add((a, c)))
             {
-                SendCollision(a, ba, vc - va, c);
-                SendCollision(c, bc, va - vc, a);
+                SendCollision(a, ba, vc - va);
+                SendCollision(c, bc, va - vc);
             }
         }
 
@@ -265,9 +263,9 @@ namespace UnityEngine
         static Vector3 Set(Vector3 v, int axis, float value) { if (axis == 0) v.x = value; else if (axis == 1) v.y = value; else v.z = value; return v; }
         static Vector3 Axis(int axis, float value) => Set(Vector3.zero, axis, value);
 
-        static void SendCollision(Collider self, Rigidbody body, Vector3 relative, Collider other)
+        static void SendCollision(Collider self, Rigidbody body, Vector3 relative)
         {
-            var collision = new Collision { relativeVelocity = relative, gameObject = other.gameObject };
+            var collision = new Collision { relativeVelocity = relative };
             foreach (GameObject target in Targets(self, body)) Host.SendToAll(target, "OnCollisionEnter", collision);
         }
 
