@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Gun fire button of the apache and the oh6. shooting is set each frame a finger rests on it and cleared once none does; the weapon also clears it after each shot.
+/// Gun fire button of the apache and the oh6. shooting is set each frame a finger rests on it and
+/// cleared once none does; the weapon also clears it after each shot.
 /// </summary>
 [System.Serializable]
 public class GUI_gun : MonoBehaviour {

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Rocket fire button. shooting is set each frame a finger rests on it and cleared once none does; the weapon also clears it after each shot.
+/// Rocket fire button. shooting is set each frame a finger rests on it and cleared once none does;
+/// the weapon also clears it after each shot.
 /// </summary>
 [System.Serializable]
 public class GUI_rockets : MonoBehaviour {
