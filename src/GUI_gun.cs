@@ -15,11 +15,15 @@ public class GUI_gun : MonoBehaviour {
 	}
 
 	public void Update() {
-		bool resting = false;
+		shooting = Resting(guiTexture);
+	}
+
+	/// <summary>Whether a finger rests on the button this frame; the other fire buttons ask too.</summary>
+	public static bool Resting(GUITexture button) {
 		foreach (Touch touch in Input.touches) {
-			if (touch.phase != TouchPhase.Ended && guiTexture.HitTest(touch.position))
-				resting = true;
+			if (touch.phase != TouchPhase.Ended && button.HitTest(touch.position))
+				return true;
 		}
-		shooting = resting;
+		return false;
 	}
 }

@@ -15,11 +15,6 @@ public class GUI_gun_UH60 : MonoBehaviour {
 	}
 
 	public void Update() {
-		bool resting = false;
-		foreach (Touch touch in Input.touches) {
-			if (touch.phase != TouchPhase.Ended && guiTexture.HitTest(touch.position))
-				resting = true;
-		}
-		shooting = resting;
+		shooting = GUI_gun.Resting(guiTexture);
 	}
 }
