@@ -66,7 +66,6 @@ namespace UnityEngine
             Physics.ignored.Clear();
             PlayerPrefs.store.Clear();
             Input.touchList.Clear();
-            Input.keysHeld.Clear();
             Input.keysDown.Clear();
             Input.acceleration = new Vector3(0, 0, -1);
             Input.lastPosition = Vector3.zero;
@@ -205,7 +204,6 @@ namespace UnityEngine
         public static void Key(KeyCode key)
         {
             Input.keysDown.Add(key);
-            Input.keysHeld.Add(key);
         }
 
         /// <summary>The app goes to the background (true) or comes back (false).</summary>
@@ -278,7 +276,6 @@ namespace UnityEngine
             }
 
             Input.keysDown.Clear();
-            Input.keysHeld.Clear();
             if (Input.touchList.Count > 0) Input.lastPosition = Input.touchList[0].position;
             Input.touchList.RemoveAll(t => t.phase == TouchPhase.Ended);
             for (int i = 0; i < Input.touchList.Count; i++)

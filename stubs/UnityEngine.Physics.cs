@@ -168,11 +168,11 @@ namespace UnityEngine
                     if (ignored.Contains((Math.Min(la, lc), Math.Max(la, lc)))) continue;
                     if (a.isTrigger || c.isTrigger)
                     {
-                        if (Overlap(a, c, out _, out _)) overlapping.Add((a, c));
+                        if (Overlap(a, c, 0)) overlapping.Add((a, c));
                     }
                     else if ((ba != null && !ba.isKinematic) || (bc != null && !bc.isKinematic))
                     {
-                        if (Touching(a, c)) Resolve(a, ba, c, bc, touching);
+                        if (Overlap(a, c, Touch)) Resolve(a, ba, c, bc, touching);
                     }
                 }
             foreach (var pair in contacts.Where(p => !touching.Contains(p)).ToList()) contacts.Remove(pair);
@@ -218,19 +218,13 @@ namespace UnityEngine
                 Math.Max(k * (s.x * s.x + s.y * s.y), 1e-4f));
         }
 
-        static bool Overlap(Collider a, Collider b, out Vector3 aMin, out Vector3 aMax)
-        {
-            a.Bounds(out aMin, out aMax);
-            b.Bounds(out Vector3 bMin, out Vector3 bMax);
-            return aMin.x < bMax.x && bMin.x < aMax.x && aMin.y < bMax.y && bMin.y < aMax.y && aMin.z < bMax.z && bMin.z < aMax.z;
-        }
-
-        static bool Touching(Collider a, Collider b)
+        /// <summary>Whether the two boxes' bounds overlap, or come within margin of it.</summary>
+        static bool Overlap(Collider a, Collider b, float margin)
         {
             a.Bounds(out Vector3 aMin, out Vector3 aMax);
             b.Bounds(out Vector3 bMin, out Vector3 bMax);
-            return aMin.x <= bMax.x + Touch && bMin.x <= aMax.x + Touch && aMin.y <= bMax.y + Touch && bMin.y <= aMax.y + Touch &&
-                aMin.z <= bMax.z + Touch && bMin.z <= aMax.z + Touch;
+            return aMin.x < bMax.x + margin && bMin.x < aMax.x + margin && aMin.y < bMax.y + margin && bMin.y < aMax.y + margin &&
+                aMin.z < bMax.z + margin && bMin.z < aMax.z + margin;
         }
 
         /// <summary>Pushes the moving body (or both) out along the axis of least overlap and stops it there.</summary>

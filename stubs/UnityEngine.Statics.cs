@@ -41,7 +41,6 @@ namespace UnityEngine
     public static class Input
     {
         internal static readonly List<Touch> touchList = new List<Touch>();
-        internal static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
         internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         internal static Vector3 lastPosition;
 
@@ -56,7 +55,8 @@ namespace UnityEngine
         /// <summary>True in the frame a touch begins.</summary>
         public static bool GetMouseButtonDown(int button) => button == 0 && touchList.Any(t => t.phase == TouchPhase.Began);
 
-        public static bool GetKey(KeyCode key) => keysHeld.Contains(key);
+        /// <summary>A key the host presses is down for one frame, so held and pressed agree.</summary>
+        public static bool GetKey(KeyCode key) => keysDown.Contains(key);
         public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
     }
 
