@@ -109,12 +109,12 @@ public class Refuel_button_script : UnityEngine.MonoBehaviour
                     // The guns get fixed counts and the rockets and missiles get their
                     // default_amount. All are refilled whichever helicopter is flown.
                     oh6_gun.bullet_amount = 2000;
-                    uh60_gun.bullet_amount = 1500;
+                    uh60_gun.bullet_amount = 2500;
                     apache_gun.bullet_amount = 1200;
                     apache_rockets.bullet_amount = apache_rockets.default_amount;
                     Create_missile.helfire_number = Create_missile.default_amount;
                     // refueled stays true after the tap. In this class only Awake clears
-                    // refuelBtnPressed, and nothing clears refueled.
+                    // refuelBtnPressed, and nothing clears refueled; Fuel.refuel ends off the pad.
                     refueled = true;
                     // The first refuel ever earns its achievement.
                     if (!refuel_achievement)
@@ -128,9 +128,11 @@ public class Refuel_button_script : UnityEngine.MonoBehaviour
         }
         else
         {
-            // Outside the trigger, the button hides and refuelReady is forced false every frame.
+            // Outside the trigger, the button hides, and refuelReady and the refuel are forced
+            // false every frame.
             this.guiTexture.enabled = false;
             Refuel_Script.refuelReady = false;
+            Fuel.refuel = false;
         }
     }
     

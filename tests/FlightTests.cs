@@ -273,7 +273,7 @@ public class FlightTests : GameTest, IDisposable
         Host.Tap(button);
         Host.Frame();
         Assert.Equal(100, Dashboard_Gauges_Script.fYz);
-        Assert.Equal((2000, 1500, 1200), (oh6_gun.bullet_amount, uh60_gun.bullet_amount, apache_gun.bullet_amount));
+        Assert.Equal((2000, 2500, 1200), (oh6_gun.bullet_amount, uh60_gun.bullet_amount, apache_gun.bullet_amount));
         Assert.Equal(apache_rockets.default_amount, apache_rockets.bullet_amount);
         Assert.Equal(Create_missile.default_amount, Create_missile.helfire_number);
 
@@ -283,6 +283,15 @@ public class FlightTests : GameTest, IDisposable
         Create_missile.helfire_number = -1;
         Host.Tap(button);
         Assert.Equal(-1, Create_missile.helfire_number);
+
+        Heli.transform.position += new Vector3(300, 0, 0);
+        Host.Seconds(3);
+        SetLever(0.1f);
+        Host.Seconds(6);
+        float landed = Dashboard_Gauges_Script.fYz;
+        Assert.True(landed < 100 && Heli.transform.position.y < 1, $"fuel {landed}");
+        Host.Seconds(3);
+        Assert.Equal(landed, Dashboard_Gauges_Script.fYz);
         Assert.Empty(Host.errors);
     }
 }
