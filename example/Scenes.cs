@@ -160,7 +160,9 @@ public static partial class Scenes
         f.heli = Go("player_Helicopter", null, 0, 0.7f, 0);
         f.heli.tag = "Player";
         if (vehicle == "mi8") Go("mi8", f.heli.transform);
-        Add<Rigidbody>(f.heli, r => r.mass = 1000);
+        // The scene's damping: the scripts drive the body with forces and torques and leave the
+        // drag to the Rigidbody's settings.
+        Add<Rigidbody>(f.heli, r => { r.mass = 1000; r.drag = 0.5f; r.angularDrag = 3; });
         Box(f.heli, 3, 2, 8).center = new Vector3(0, 0.3f, 0);
         f.body = Go("Collider", f.heli.transform);
         Box(f.body, 3, 2, 8, true).center = new Vector3(0, 0.3f, 0);

@@ -99,7 +99,7 @@ public class EffectsTests : GameTest
         Assert.Equal(2, Plays("_Achievements"));
 
         Drop(0, 40, 100);
-        Host.Seconds(3);
+        Host.Seconds(4);
         Assert.True(helicopter_script.crashedHelicopter);
         Host.Seconds(3);
         Assert.Equal(5, PlayerPrefs.GetInt("carrier_crashes"));

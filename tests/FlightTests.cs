@@ -83,7 +83,8 @@ public class FlightTests : GameTest, IDisposable
         Host.Tap("Calibrate");
         Assert.True(Calibrate_Script.showNote);
         StartAndRaise(0.6f);
-        Host.Seconds(1.5f);
+        Host.Seconds(6);
+        Assert.InRange(Heli.rigidbody.velocity.y, 5, 8);
         Host.Tap("Hover");
         Host.Seconds(1);
         Vector3 angles = Heli.transform.eulerAngles;
@@ -91,18 +92,24 @@ public class FlightTests : GameTest, IDisposable
 
         Hold("GUI_tail_rotor", 0.5f);
         Assert.True(GUI_tail_rotor.touched);
-        Assert.True(Heli.rigidbody.angularVelocity.y > 0.5f, $"yaw {Heli.rigidbody.angularVelocity}");
+        Assert.True(Heli.rigidbody.angularVelocity.y > 0.3f, $"yaw {Heli.rigidbody.angularVelocity}");
+        Host.Seconds(2);
+        Assert.InRange(Heli.rigidbody.angularVelocity.y, -0.02f, 0.02f);
         Hold("GUI_tail_rotor_negative", 1);
         Assert.True(GUI_tail_rotor_negative.touched);
-        Assert.True(Heli.rigidbody.angularVelocity.y < -0.5f, $"yaw {Heli.rigidbody.angularVelocity}");
+        Assert.True(Heli.rigidbody.angularVelocity.y < -0.3f, $"yaw {Heli.rigidbody.angularVelocity}");
 
         Vector3 from = Heli.transform.position;
         Host.Tilt(Quaternion.Euler(8, 0, 8) * held);
-        Host.Seconds(1);
+        Host.Seconds(6);
         angles = Heli.transform.eulerAngles;
+        float speed = Heli.rigidbody.velocity.magnitude;
         Vector3 moved = Heli.transform.position - from;
         Assert.True(Mathf.Abs(Turn(angles.x, 0)) > 3 && Mathf.Abs(Turn(angles.z, 0)) > 3, $"tilted {angles}");
-        Assert.True(new Vector3(moved.x, 0, moved.z).magnitude > 0.5f, $"moved {moved}");
+        Assert.True(new Vector3(moved.x, 0, moved.z).magnitude > 20, $"moved {moved}");
+        Host.Seconds(2);
+        Assert.Equal(0, Turn(angles.x, Heli.transform.eulerAngles.x), 0);
+        Assert.InRange(Heli.rigidbody.velocity.magnitude, speed * 0.9f, speed * 1.1f);
         Assert.Empty(Host.errors);
     }
 
@@ -141,7 +148,7 @@ public class FlightTests : GameTest, IDisposable
     {
         Load("Level_12_uh60");
         StartAndRaise(0.8f);
-        Host.Seconds(2.5f);
+        Host.Seconds(6);
         SetLever(0.1f);
         Assert.False(helicopter_script.crashedHelicopter);
         Host.Seconds(8);

@@ -53,7 +53,7 @@ public class TutorialTests : GameTest
         Step();
         Assert.True(NOTE_pedals.pedals_gone && !Shows("NOTE_views"));
 
-        Host.Tilt(new Vector3(0, -0.05f, -1));
+        Host.Tilt(new Vector3(0, -0.2f, -1));
         Until(() => NOTE_control.controls_gone, 10);
         Host.Tilt(new Vector3(0, 0, -1));
         Until(() => Shows("NOTE_views"), 1);
@@ -82,7 +82,7 @@ public class TutorialTests : GameTest
         Host.Frames(5);
         Host.Lift();
         Step();
-        Host.Tilt(new Vector3(0, -0.05f, -1));
+        Host.Tilt(new Vector3(0, -0.2f, -1));
         Until(() => NOTE_control.controls_gone, 10);
         Host.Tilt(new Vector3(0, 0, -1));
         Run(1);

@@ -111,11 +111,11 @@ public class ViewsTests : GameTest
     {
         Load("Level_12_uh60");
         if (state == "paused") Host.Tap("Pause_icon");
-        if (state == "crashed") Find("player_Helicopter").transform.position = new Vector3(0, 25, 0);
+        if (state == "crashed") Find("player_Helicopter").transform.position = new Vector3(0, 40, 0);
         if (state == "FLIR tutorial") GUI_FLIR_tutorial.pause_camera_switch = true;
         try
         {
-            Host.Seconds(2.5f);
+            Host.Seconds(4);
             Assert.False(Shown("Flir_script"));
             Host.Tap("Flir_script");
             Assert.True(Flir_script.inThird);
