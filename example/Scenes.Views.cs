@@ -36,8 +36,8 @@ public static partial class Scenes
             g.GunCamera = gunCamera;
         });
 
-        // The outside camera that a drag turns around the helicopter.
-        GameObject outside = Go("Outside_camera", null, 0, 1, -10);
+        // The outside camera behind the helicopter, which goes with it and a drag turns around it.
+        GameObject outside = Go("Outside_camera", h.transform, 0, 1, -10);
         Add<Camera>(outside);
         Add<Orbit_touch>(outside, o => o.target = h.transform);
         Add<FingerGestures>(Go("FingerGestures"));

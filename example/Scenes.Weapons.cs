@@ -22,7 +22,9 @@ public static partial class Scenes
             Go("spawnPoint", h, 0, -0.8f, 5);
             Go("spawnPoint_Cockpit", h, 0.5f, -0.5f, 5);
             Go("spawnPointOutFlir", h, 0, -0.5f, 5);
+            // Spent rounds remove themselves after Reload_delay's timeOut (1 s).
             Transform bullet = Bullet("bullet", 0.2f).transform;
+            Add<Reload_delay>(bullet.gameObject);
             Transform effect = Effect("machine_gun_effect").transform;
             GameObject g = Go(v == "uh60" ? "uh60_gun" : v == "oh6" ? "oh6_gun" : "apache_gun", h);
             Sound(g, 0.1f);

@@ -145,7 +145,7 @@ public static partial class Scenes
         Host.IgnoreLayerCollision(RotorLayer, ZoneLayer);
         var f = new Flight { vehicle = vehicle, mission = mission, tutorial = tutorial };
         // First, so that simLevel holds when the rotors and the game-over image wake.
-        if (!tutorial) Add<GUI_rotor>(Go("GUI_rotor"));
+        Add<GUI_rotor>(Go("GUI_rotor"));
 
         f.ground = Go("Terrain", null, 0, -5, 0);
         Box(f.ground, 4000, 10, 4000);

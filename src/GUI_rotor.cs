@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Marks a sim level, one started from the simulation button: simLevel holds while this object
+/// Marks a flight level (free flight, mission or tutorial): simLevel holds while this object
 /// lives.
 /// </summary>
 [System.Serializable]

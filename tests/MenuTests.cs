@@ -221,9 +221,9 @@ public class MenuTests : GameTest, System.IDisposable
     }
 
     [Fact]
-    public void GameOverShowsTwoSecondsAfterACrashAndItsTapReloadsTheLevel()
+    public void GameOverShowsTwoSecondsAfterACrashAndItsTapReloadsTheLevelThatFliesAgain()
     {
-        Load("Level_12_uh60");
+        Load("Level_11_uh60_tutorial");
         GUITexture gameOver = Find("GUI_GameOver").guiTexture;
         Find("player_Helicopter").transform.position = new Vector3(0, 40, 0);
         int frames = 0;
@@ -239,9 +239,14 @@ public class MenuTests : GameTest, System.IDisposable
         Host.Tap(gameOver);
         Assert.Equal("temp_scene", Application.loadedLevelName);
         Host.Frames(3);
-        Assert.Equal("Level_12_uh60", Application.loadedLevelName);
+        Assert.Equal("Level_11_uh60_tutorial", Application.loadedLevelName);
         Assert.False(helicopter_script.crashedHelicopter);
         Assert.False(Find("GUI_GameOver").guiTexture.enabled);
+        Host.Tap("engine_button");
+        Host.Seconds(3.2f);
+        SetLever(0.7f);
+        Host.Seconds(2);
+        Assert.True(Find("player_Helicopter").transform.position.y > 3);
         Assert.Empty(Host.errors);
     }
 }

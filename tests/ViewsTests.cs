@@ -72,6 +72,13 @@ public class ViewsTests : GameTest
         Host.Tap("Flir_script_gun");
         Assert.False(gunCamera.active);
 
+        Host.Tap("engine_button");
+        Host.Seconds(3.2f);
+        SetLever(0.7f);
+        Host.Seconds(2);
+        Assert.True(heli.position.y > 3);
+        Assert.Equal(new Vector3(0, 0, -10), outside.position - heli.position);
+
         Drag(new Vector2(700, 60), new Vector2(100, -50));
         Assert.Equal(50, outside.eulerAngles.y, 1);
         Assert.Equal(12, outside.eulerAngles.x, 1);

@@ -57,10 +57,14 @@ public class WeaponsTests : GameTest
         Assert.Equal(start - 2 * shots, Rounds(vehicle));
         Assert.Equal("Gun: " + Rounds(vehicle), Text(text));
 
-        // No rounds left: a held finger fires nothing.
-        uh60_gun.bullet_amount = oh6_gun.bullet_amount = apache_gun.bullet_amount = 0;
-        Hold(button, 150, gun, out _);
-        Assert.Equal(shots, Find(gun).audio.plays);
+        // Spent rounds go; the last rounds run the gun down to 0, and then a held finger fires nothing.
+        Host.Seconds(1);
+        Assert.Empty(Live("bullet(Clone)"));
+        uh60_gun.bullet_amount = oh6_gun.bullet_amount = apache_gun.bullet_amount = 4;
+        Assert.Equal(2, Hold(button, 150, gun, out _).Count);
+        Assert.Equal(0, Rounds(vehicle));
+        Assert.Empty(Hold(button, 150, gun, out _));
+        Assert.Equal(shots + 2, Find(gun).audio.plays);
         Assert.Equal(0, Rounds(vehicle));
         Assert.Empty(Host.errors);
     }
