@@ -77,7 +77,7 @@ public static bool controls_gone = false;
 			show = true;
 		}
 		
-		if (Dashboard_Gauges_Script.rychlostInt > 50 && NOTE_pedals.pedals_gone == show_control)
+		if (Dashboard_Gauges_Script.rychlostInt > 50 && NOTE_pedals.pedals_gone == show_control && !controls_gone)
 		{
 			controls_gone = true;
 			StartCoroutine (Fade (1, 0,2));

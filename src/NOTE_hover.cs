@@ -75,7 +75,7 @@ public static bool hover_gone = false;
 		}
 		
 		// Does not test show, so turning hover on also removes a hint that never faded in.
-		if (Hover.hoverIsOn == show_hover)
+		if (Hover.hoverIsOn == show_hover && !hover_gone)
 		{
 			// Set at once; it does not wait for the fade-out to end.
 			hover_gone = true;

@@ -94,7 +94,7 @@ bool delayed;
 		if (show == show_pan && delayed == false)
 		StartCoroutine(Delay());
 		
-		if (delayed == show_pan)
+		if (delayed == show_pan && !pan_gone)
 		{
 			pan_gone = true;
 			StartCoroutine (Fade (1,0,2));

@@ -71,7 +71,7 @@ bool flag = true;
 			show = true;
 		}
 		
-		if (GUI_tail_rotor_negative.touched == flag || GUI_tail_rotor.touched == flag)
+		if ((GUI_tail_rotor_negative.touched == flag || GUI_tail_rotor.touched == flag) && !pedals_gone)
 		{
 			pedals_gone = true;
 			StartCoroutine(Fade(1f, 0f, 2f));

@@ -96,7 +96,7 @@ public class NOTE_refuel : MonoBehaviour {
 		if(show == test && delayed == false)
 			StartCoroutine( Delay() );
 		
-		if(delayed == test)
+		if(delayed == test && !refuel_gone)
 		{
 			refuel_gone = true;
 			StartCoroutine( Fade( 1.0f, 0, 2f ) );

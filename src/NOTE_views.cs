@@ -69,7 +69,7 @@ public class NOTE_views : MonoBehaviour {
 			show = true;
 		}
 
-		if(NOTE_control.controls_gone == test && Flir_script.inFlir == test)
+		if(NOTE_control.controls_gone == test && Flir_script.inFlir == test && !views_gone)
 		{
 			views_gone = true;
 			StartCoroutine( Fade( 1.0f, 0, 2f ) );

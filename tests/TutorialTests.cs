@@ -14,6 +14,7 @@ public class TutorialTests : GameTest
 
     readonly Dictionary<string, float> shown = new Dictionary<string, float>();
     readonly Dictionary<string, float> hidden = new Dictionary<string, float>();
+    readonly HashSet<string> opaque = new HashSet<string>(), faded = new HashSet<string>();
 
     [Fact]
     public void TutorialButtonLoadsTheTutorialWhoseNotesFollowThePlayersActs()
@@ -106,6 +107,8 @@ public class TutorialTests : GameTest
         Assert.True(shown["views_note"] > hoverOn);
         for (int i = 1; i < LessonNotes.Length; i++)
             Assert.True(shown[LessonNotes[i - 1]] < shown[LessonNotes[i]], LessonNotes[i]);
+        // Each lesson note goes by a fade-out, not at once from full opacity.
+        Assert.Superset(new HashSet<string> { "NOTE_hover", "NOTE_pedals", "NOTE_control", "NOTE_views", "NOTE_pan", "NOTE_refuel" }, faded);
         Assert.All(LessonNotes, n => Assert.Null(Find(n)));
         foreach (string[] chain in new[] { HoverNotes, TargetNotes })
             for (int i = 1; i < chain.Length; i++)
@@ -164,6 +167,9 @@ public class TutorialTests : GameTest
         {
             if (Shows(note)) shown.TryAdd(note, Time.time);
             else if (shown.ContainsKey(note)) hidden.TryAdd(note, Time.time);
+            float alpha = Find(note)?.guiTexture.color.a ?? 0;
+            if (alpha > 0.9f) opaque.Add(note);
+            else if (alpha > 0 && alpha < 0.5f && opaque.Contains(note)) faded.Add(note);
         }
     }
 
