@@ -38,9 +38,10 @@ public class Fuel : MonoBehaviour {
 	public virtual void  Update (){
 		if (refuel == true) {
 			// rozdil is the fuel used so far, so timeLeft returns to gameLength: 150000 left gives
-			// rozdil 50000 and timeLeft 200000.
+			// rozdil 50000 and timeLeft 200000. It is then cleared, so CheckTime takes none of it back.
 			rozdil = (int)(gameLength - timeLeft);
 			timeLeft = rozdil + timeLeft;
+			rozdil = 0;
 			emptyFuel = false;
 			if(Refuel_button_script.refuelBtnPressed == true && refuel == true)
 			UpdateTimerGui();

@@ -296,7 +296,8 @@ public class FlightTests : GameTest, IDisposable
         SetLever(0.1f);
         Host.Seconds(6);
         float landed = Dashboard_Gauges_Script.fYz;
-        Assert.True(landed < 100 && Heli.transform.position.y < 1, $"fuel {landed}");
+        // The short flight burns its own fuel only; the refill is not taken back.
+        Assert.True(landed < 100 && landed > 50 && Heli.transform.position.y < 1, $"fuel {landed}");
         Host.Seconds(3);
         Assert.Equal(landed, Dashboard_Gauges_Script.fYz);
         Assert.Empty(Host.errors);
