@@ -51,8 +51,9 @@ public class Texture_change : MonoBehaviour {
 		}	
 		else
 		{
-		// Texture and tint are written only when the texture differs from the stored one.
-		if (gameObject.renderer.material.mainTexture != texture)
+		// Texture and tint are written only when either differs from the outside look, as black hot
+		// keeps the texture and changes the tint alone.
+		if (gameObject.renderer.material.mainTexture != texture || gameObject.renderer.material.color != new Color(0.6f,0.6f,0.6f,1.0f))
 		{
 		gameObject.renderer.material.mainTexture = texture;
         gameObject.renderer.material.color = new Color(0.6f,0.6f,0.6f,1.0f);

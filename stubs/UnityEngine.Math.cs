@@ -241,6 +241,10 @@ namespace UnityEngine
         }
 
         public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
+        public static bool operator ==(Color x, Color y) => x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a;
+        public static bool operator !=(Color x, Color y) => !(x == y);
+        public override bool Equals(object o) => o is Color c && this == c;
+        public override int GetHashCode() => (r, g, b, a).GetHashCode();
     }
 
     public struct Rect

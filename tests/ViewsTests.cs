@@ -46,6 +46,8 @@ public class ViewsTests : GameTest
         Assert.True(DTV_script.dtvOn);
         Assert.Equal(0.6f, body.color.r, 3);
         Assert.False(Shown("bHot_napis"));
+        Host.Tap("DTV_script");
+        Assert.Equal(0.1f, body.color.r, 3);
 
         Host.Tilt(new Vector3(0.5f, 0, -0.87f));
         Host.Seconds(1);
@@ -54,6 +56,7 @@ public class ViewsTests : GameTest
         Host.Tap("Flir_script");
         Assert.True(Flir_script.inThird);
         Assert.Equal(0.15f, RenderSettings.ambientLight.r, 3);
+        Assert.Equal(0.6f, body.color.r, 3);
         Assert.False(Shown("Flir_fov") || Shown("DTV_script"));
         Assert.Empty(Host.errors);
     }
