@@ -229,8 +229,8 @@ public class EffectsTests : GameTest
         Assert.Equal(0, level.z, 4);
 
         float[] cull = Find("Cockpit_camera").camera.layerCullDistances;
-        Assert.Equal(500, cull[31]);
-        Assert.Equal(0, cull.Take(31).Sum());
+        Assert.Equal(new[] { 500f, 500, 500, 500 }, new[] { cull[24], cull[29], cull[30], cull[31] });
+        Assert.Equal(2000, cull.Sum());
         Assert.Empty(Host.errors);
     }
 
