@@ -75,7 +75,7 @@ public class rpg_rotation : MonoBehaviour
                 }
             }
 			
-			rocket_target = new_target.transform; // выбор ближайшей цели и присваивание ее к переменной				
+			rocket_target = new_target != null ? new_target.transform : null; // выбор ближайшей цели и присваивание ее к переменной				
 
             if (rocket_target)
             {

@@ -205,9 +205,8 @@ public class WeaponsTests : GameTest
         Assert.Empty(Live("incoming_note(Clone)"));
         Host.Seconds(2);
         Assert.Equal(shortLauncher ? 1 : 0, Live("incoming_note(Clone)").Count);
-        // With the player crashed in its range, rpg_rotation finds no target and, as written,
-        // throws on it each frame; nothing else may fail.
-        Assert.All(Host.errors, e => Assert.StartsWith("rpg_rotation.Update: System.NullReferenceException", e));
+        // With the player crashed in its range, the rpg finds no target and holds its fire.
+        Assert.Empty(Host.errors);
     }
 
     [Fact]
