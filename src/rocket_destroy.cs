@@ -35,12 +35,15 @@ public class rocket_destroy : MonoBehaviour
 		bool pos = true;
 		
 		// Read again each frame, so the rocket follows whichever target the launcher picked most
-		// recently.
+		// recently. With none (the player crashed or gone) it flies on straight.
+		if (raketomet_rotation.rocket_target)
+		{
 		target = raketomet_rotation.rocket_target.transform;
 		
 		// Turn*deltaTime is the fraction of the remaining angle closed per frame. Turn 3 at 60 fps
 		// closes 5% per frame.
 		transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.LookRotation(target.transform.position - transform.position), Turn*Time.deltaTime);
+		}
 		
 		transform.position = transform.position + (transform.forward*Speed*Time.deltaTime);
 		

@@ -226,4 +226,23 @@ public class WeaponsTests : GameTest
         Assert.False(helicopter_script.crashedHelicopter);
         Assert.Empty(Host.errors);
     }
+
+    [Fact]
+    public void ARocketInFlightWhenThePlayerCrashesFliesOnWithoutATarget()
+    {
+        Load("Level_12_apache");
+        GameObject heli = Find("player_Helicopter");
+        heli.transform.position = new Vector3(470, 10, -470);
+        Host.Frame();
+        Host.Frame();
+        GameObject rocket = Assert.Single(Live("rocket(Clone)"));
+        heli.rigidbody.velocity = new Vector3(0, -20, 0);
+        Host.Seconds(1);
+        Assert.True(helicopter_script.crashedHelicopter);
+        Assert.Null(raketomet_rotation.rocket_target);
+        Vector3 from = rocket.transform.position;
+        Host.Frame();
+        Assert.True(Vector3.Distance(from, rocket.transform.position) > 1);
+        Assert.Empty(Host.errors);
+    }
 }
