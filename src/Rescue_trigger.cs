@@ -12,6 +12,7 @@ public class Rescue_trigger : UnityEngine.MonoBehaviour
     [System.NonSerialized]
     public static bool rescuing;
     public float t;
+    private bool waiting;
     
     public Rescue_trigger()
     {
@@ -59,11 +60,13 @@ public class Rescue_trigger : UnityEngine.MonoBehaviour
             }
             else
             {
-                if (!this.audio.isPlaying)
+                if (!this.audio.isPlaying && !waiting)
                 {
-                    // Waits one clip length before playing the sound again.
+                    // Waits one clip length before playing the sound again, one wait at a time.
+                    waiting = true;
                     yield return new UnityEngine.WaitForSeconds(this.audio.clip.length);
                     this.audio.Play();
+                    waiting = false;
                 }
             }
         }

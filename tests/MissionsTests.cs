@@ -53,6 +53,8 @@ public class MissionsTests : GameTest
                 Assert.Null(GameObject.Find("rescue_soldier"));
                 Host.Seconds(5.1f);
                 Assert.True(Rescue_trigger.rescued);
+                // The 2 s hoist sound plays, then rests one clip length, through the 10 s.
+                Assert.Equal(3, Obj("Rescue_trigger").audio.plays);
                 Assert.False(Obj("Rope").activeInHierarchy || Obj("vojak").activeInHierarchy);
                 Host.Seconds(2.1f);
                 Assert.Equal(!Mission_failed.missionFailed, Gui("Land_rescue").enabled);
