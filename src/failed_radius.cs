@@ -63,8 +63,15 @@ public class failed_radius : MonoBehaviour {
 	
 	public IEnumerator Delay () {
 		yield return new WaitForSeconds(1);
-		// Destroying the object also stops any pending AfterFire timers, leaving their flags set.
+		// Destroying the object also stops any pending AfterFire timers; OnDestroy clears their flags.
 		Destroy(gameObject);
+	}
+
+	public void OnDestroy () {
+		fired = false;
+		fired2 = false;
+		fired3 = false;
+		fired4 = false;
 	}
 
 	public IEnumerator Wait2 () {
