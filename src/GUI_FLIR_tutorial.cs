@@ -80,6 +80,7 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 		NOTE_control.controls_gone = false;
 		NOTE_views.views_gone = false;
 		flir_gone = false;
+		pause_camera_switch = false;
 		delayed = false;
 		show = false;
 	}

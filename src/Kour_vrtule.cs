@@ -14,9 +14,11 @@ public class Kour_vrtule : MonoBehaviour
 	{ 
 		if(helicopter_script.rotor_Velocity >= 0.05f)
 		{
-		  // Climbing above 3 units does not stop emission; only a rotor speed below 0.05 does.
+		  // Dust rises only within 3 units of the ground.
 		  if(Dashboard_Gauges_Script.groundHit.distance <= 3)
 		   kour.emit = true;
+		  else
+		   kour.emit = false;
 		}
 		else 
 		 kour.emit = false;

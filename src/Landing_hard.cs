@@ -117,7 +117,7 @@ public class Landing_hard : MonoBehaviour
 		else if (collision.relativeVelocity.y > 1 && !(Dashboard_Gauges_Script.fYz >= 99))
 		{
 			touched = true;
-			if (takeoff_done == mask00 && touched == mask00)
+			if (takeoff_done == mask00 && touched == mask00 && !helicopter_script.crashedHelicopter)
 			{
 				LandingPerfect();
 				takeoff_done = false;

@@ -38,9 +38,9 @@ public class hud_compass : MonoBehaviour
 
 				// Heading is shifted by 180° so the strip's seam sits behind the aircraft, e.g.
 				// 90° scrolls as 270°.
-				if (newStupne < 360 && newStupne > 180)
+				if (newStupne < 360 && newStupne >= 180)
 					stupne = newStupne - 180;
-				else if (newStupne < 180 && newStupne > 0)
+				else if (newStupne < 180 && newStupne >= 0)
 					stupne = newStupne + 180;
 				offset = stupne * scrollSpeed;
 

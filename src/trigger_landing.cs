@@ -50,7 +50,7 @@ public class trigger_landing : MonoBehaviour
 		bool flag = true;
 
 		// Each re-entry starts another unloading chain; nothing here stops a second one.
-		if (other.gameObject.name == "Collider" || RuntimeServices.EqualityOperator(other.gameObject.name, this.coll))
+		if (other.gameObject.name == "Collider" || other == this.coll)
 		{
 			// In mission 6 the drop-off only runs after the pickup zone has set its own splneno
 			// flag; completion is then set by Vyloz7.

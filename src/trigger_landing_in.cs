@@ -47,7 +47,7 @@ public class trigger_landing_in : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (other.gameObject.name == "Collider" || RuntimeServices.EqualityOperator(other.gameObject.name, this.coll))
+		if (other.gameObject.name == "Collider" || other == this.coll)
 		{
 			// Flag and waypoint advance happen on entry, before boarding finishes, so the drop-off
 			// zone can accept the helicopter straight away.

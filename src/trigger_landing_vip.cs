@@ -26,7 +26,7 @@ public class trigger_landing_vip : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (other.gameObject.name == "Collider" || RuntimeServices.EqualityOperator(other.gameObject.name, this.coll))
+		if (other.gameObject.name == "Collider" || other == this.coll)
 		{
 			// Mission 2 treats this as the third waypoint; every other mission treats it as the
 			// first.

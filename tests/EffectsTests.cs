@@ -135,7 +135,7 @@ public class EffectsTests : GameTest
 
         Climb(21);
         Assert.False(shadow.active);
-        Assert.True(dust.emit);
+        Assert.False(dust.emit);
         SetLever(0.5f);
         Assert.False(blur.enabled);
         Descend(5);
