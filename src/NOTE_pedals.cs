@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using UnityScript.Lang;
-using Boo.Lang;
 
 [System.Serializable]
 public class NOTE_pedals : MonoBehaviour

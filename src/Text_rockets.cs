@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -61,11 +60,11 @@ public class Text_rockets : MonoBehaviour
 				{
 					// The count always comes from apache_rockets.bullet_amount whatever the
 					// vehicle, e.g. "HYDRA: 14".
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), (object)apache_rockets.bullet_amount);
+					gunCount = napis_velky + ": " + apache_rockets.bullet_amount;
 				}
 				else
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), (object)apache_rockets.bullet_amount);
+					gunCount = napis + ": " + apache_rockets.bullet_amount;
 				}
 				Text.text = gunCount;
 			}
@@ -80,7 +79,7 @@ public class Text_rockets : MonoBehaviour
 			((Component)this).renderer.enabled = true;
 			// Third-person view always uses green and the mixed-case name, so the apache shows
 			// "Hydra" here.
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), (object)apache_rockets.bullet_amount);
+			gunCount = napis + ": " + apache_rockets.bullet_amount;
 			Text.text = gunCount;
 		}
 	}

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -22,7 +21,7 @@ public class Text_rpm : MonoBehaviour
 			{
 				((Component)this).renderer.enabled = true;
 				// Gives e.g. "ENG RPM:  87 %", with two spaces after the colon.
-				rpms = RuntimeServices.op_Addition(RuntimeServices.op_Addition("ENG RPM:  ", (object)Dashboard_Gauges_Script.rpmInt), " %");
+				rpms = "ENG RPM:  " + Dashboard_Gauges_Script.rpmInt + " %";
 				Text.text = rpms;
 			}
 			else

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -37,17 +36,17 @@ public class Text_rychlost : MonoBehaviour
 				{
 					// Dividing by 2.532 gives knots, e.g. 506 becomes 199.8, shown as 200.
 					// Mathf.Round sends an exact .5 to the even number.
-					rychlost = RuntimeServices.op_Addition(string.Empty, (object)Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f));
+					rychlost = "" + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f);
 					Text.text = rychlost;
 				}
 				else if (Text_vyska.ka50 == isOn)
 				{
-					rychlost = RuntimeServices.op_Addition(string.Empty, (object)Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f));
+					rychlost = "" + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f);
 					Text.text = rychlost;
 				}
 				else
 				{
-					rychlost = RuntimeServices.op_Addition(RuntimeServices.op_Addition("SPD: ", (object)Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f)), " kts");
+					rychlost = "SPD: " + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f) + " kts";
 					Text.text = rychlost;
 				}
 			}
@@ -63,7 +62,7 @@ public class Text_rychlost : MonoBehaviour
 			if (!Text_vyska.ka50)
 			{
 				((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
-				rychlost = RuntimeServices.op_Addition(RuntimeServices.op_Addition("SPD: ", (object)Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f)), " kts");
+				rychlost = "SPD: " + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f) + " kts";
 				Text.text = rychlost;
 				((Component)this).renderer.enabled = true;
 			}

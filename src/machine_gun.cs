@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 
 [Serializable]
 public partial class machine_gun : MonoBehaviour

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class raketomet_rotation : MonoBehaviour
@@ -52,12 +51,12 @@ public class raketomet_rotation : MonoBehaviour
             if (!helicopter_script.crashedHelicopter)
             {
                 mytargets = GameObject.FindGameObjectsWithTag("Player");
-                if (Extensions.get_length(mytargets) > 0)
+                if (mytargets.Length > 0)
                 {
                     closest = mytargets[0];
                     float closestDistance;
                     closestDistance = Vector3.Distance(transform.position, mytargets[0].transform.position);
-                    for (int i = 0; i < Extensions.get_length(mytargets); i++)
+                    for (int i = 0; i < mytargets.Length; i++)
                     {
                         float distance;
                         distance = Vector3.Distance(transform.position, mytargets[i].transform.position);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Tutorial hint that appears once the accelerometer note has gone and hides itself seven seconds

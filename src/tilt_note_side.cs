@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Second tutorial hint in the chain, waiting for tilt_note_gone and showing for seven seconds

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Door gun firing one shot per request from GUI_gun_UH60, limited by a delay timer and a shared

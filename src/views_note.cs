@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Tutorial hint shown 1.5 seconds after hover turns on and hidden four seconds later, raising

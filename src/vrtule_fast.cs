@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Blurred rotor shown only while rotor velocity is strictly between 0.3 and 0.45 and the FLIR view
