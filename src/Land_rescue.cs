@@ -20,10 +20,9 @@ public class Land_rescue : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool mask00 = true;
 		// This fires once when mission 5 is complete and the mission has neither failed nor
 		// crashed. The show flag stops it from retriggering.
-		if (!Mission_failed.missionFailed && Complete_mission_5.splneno == mask00 && !helicopter_script.crashedHelicopter && !show)
+		if (!Mission_failed.missionFailed && Complete_mission_5.splneno == true && !helicopter_script.crashedHelicopter && !show)
 		{
 			show = true;
 			this.StartCoroutine_Auto(Delay());

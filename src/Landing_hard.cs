@@ -63,7 +63,6 @@ public class Landing_hard : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		bool mask00 = true;
 		// Above 4 the gear sound plays while the gear holds; between 1 and 4 the plain thud.
 		if (collision.relativeVelocity.magnitude > 4)
 		{
@@ -93,7 +92,7 @@ public class Landing_hard : MonoBehaviour
 			if (!(Dashboard_Gauges_Script.fYz >= 99))
 			{
 				touched = true;
-				if (takeoff_done == mask00 && touched == mask00 && !helicopter_script.crashedHelicopter)
+				if (takeoff_done == true && touched == true && !helicopter_script.crashedHelicopter)
 				{
 					Landing();
 					// Clearing takeoff_done allows only one grade per takeoff. Climbing past 10
@@ -107,7 +106,7 @@ public class Landing_hard : MonoBehaviour
 			if (!(Dashboard_Gauges_Script.fYz >= 99))
 			{
 				touched = true;
-				if (takeoff_done == mask00 && touched == mask00 && !helicopter_script.crashedHelicopter)
+				if (takeoff_done == true && touched == true && !helicopter_script.crashedHelicopter)
 				{
 					LandingHard();
 					takeoff_done = false;
@@ -117,7 +116,7 @@ public class Landing_hard : MonoBehaviour
 		else if (collision.relativeVelocity.y > 1 && !(Dashboard_Gauges_Script.fYz >= 99))
 		{
 			touched = true;
-			if (takeoff_done == mask00 && touched == mask00 && !helicopter_script.crashedHelicopter)
+			if (takeoff_done == true && touched == true && !helicopter_script.crashedHelicopter)
 			{
 				LandingPerfect();
 				takeoff_done = false;

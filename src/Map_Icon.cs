@@ -44,9 +44,8 @@ public class Map_Icon : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool mask00 = true;
 		// The icon is shown and clickable only in third-person view.
-		if (Flir_script.inThird != mask00)
+		if (Flir_script.inThird != true)
 		{
 			guiTexture.enabled = false;
 			return;

@@ -25,21 +25,20 @@ public class Map_note : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool mask00 = true;
 		// The note is shown only during the tutorial, after the waypoint note has gone.
-		if (Tutorial.tutorialOn != mask00)
+		if (Tutorial.tutorialOn != true)
 		{
 			guiTexture.enabled = false;
 			return;
 		}
-		if (waypoint_note.waypoint_note_gone != mask00)
+		if (waypoint_note.waypoint_note_gone != true)
 		{
 			return;
 		}
 		// Delay is started every frame. Instances that begin before the flag is set still wait and
 		// show the note.
 		this.StartCoroutine_Auto(Delay());
-		if (map_note_show == mask00)
+		if (map_note_show == true)
 		{
 			// Once shown, a turn-off coroutine is also started every frame. The note is hidden 7
 			// seconds after the first one started.

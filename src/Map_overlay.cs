@@ -63,8 +63,7 @@ public class Map_overlay : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool mask00 = true;
-		if (Flir_script.inThird == mask00)
+		if (Flir_script.inThird == true)
 		{
 			if (!Map_script.showMap)
 			{

@@ -26,7 +26,6 @@ public class Map_script : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool mask00 = true;
 		// The MFD camera is optional, and it is turned on whenever it exists.
 		if (camera_map_MFD != null)
 		{
@@ -41,7 +40,7 @@ public class Map_script : MonoBehaviour
 		}
 		// The minimap camera runs only when the map is requested, the game is not paused, and the
 		// view is third-person.
-		if (showMap == mask00 && !Pause_script.pauseValue && Flir_script.inThird == mask00)
+		if (showMap == true && !Pause_script.pauseValue && Flir_script.inThird == true)
 		{
 			camera_map.active = true;
 		}

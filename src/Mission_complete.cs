@@ -35,10 +35,9 @@ public class Mission_complete : MonoBehaviour
 
     public void Update()
     {
-        bool Completed = true;
         // Clicks only count while the overlay is showing, so a click on the hidden texture during
         // flight does nothing.
-        if (showGUI == Completed&&Input.GetMouseButtonDown(0)&&guiTexture.HitTest(Input.mousePosition))
+        if (showGUI == true&&Input.GetMouseButtonDown(0)&&guiTexture.HitTest(Input.mousePosition))
         {
             // Set before loading the menu so OnApplicationQuit and the per-mission checks see the
             // mission as handled.
@@ -54,7 +53,7 @@ public class Mission_complete : MonoBehaviour
                 PlayerPrefs.SetInt("freeflight", 1);
             }
             // Both branches load the same scene, so lowRes has no effect on where the player goes.
-            if (Resolution_script.lowRes == Completed)
+            if (Resolution_script.lowRes == true)
             {
                 Application.LoadLevel("temp_scene_menu");
             }
@@ -67,13 +66,13 @@ public class Mission_complete : MonoBehaviour
         // not crashed, and not yet handled.
         if (target_waypoint.missionNr == 0)
         {
-            if (Complete_mission_0.complete == Completed)
+            if (Complete_mission_0.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
                     // This guard makes the block run only once per mission; without it Update
                     // would restart Delay and rewrite PlayerPrefs every frame.
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 0);
                         // The "levelN" key holds 1 once mission N is done; nothing here ever
@@ -87,11 +86,11 @@ public class Mission_complete : MonoBehaviour
         }
         if (target_waypoint.missionNr == 1)
         {
-            if (Complete_mission_1.complete == Completed)
+            if (Complete_mission_1.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 1);
                         PlayerPrefs.SetInt("level1", 1);
@@ -103,11 +102,11 @@ public class Mission_complete : MonoBehaviour
         }
         if (target_waypoint.missionNr == 2)
         {
-            if (Complete_mission_2.complete == Completed)
+            if (Complete_mission_2.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 2);
                         PlayerPrefs.SetInt("level2", 1);
@@ -119,11 +118,11 @@ public class Mission_complete : MonoBehaviour
         }
         if (target_waypoint.missionNr == 3)
         {
-            if (Complete_mission_3.complete == Completed)
+            if (Complete_mission_3.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 3);
                         PlayerPrefs.SetInt("level3", 1);
@@ -136,11 +135,11 @@ public class Mission_complete : MonoBehaviour
 
         if (target_waypoint.missionNr == 4)
         {
-            if (Complete_mission_4.complete == Completed)
+            if (Complete_mission_4.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 4);
                         PlayerPrefs.SetInt("level4", 1);
@@ -152,11 +151,11 @@ public class Mission_complete : MonoBehaviour
         }
         if (target_waypoint.missionNr == 5)
         {
-            if (Complete_mission_5.complete == Completed)
+            if (Complete_mission_5.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 5);
                         PlayerPrefs.SetInt("level5", 1);
@@ -168,11 +167,11 @@ public class Mission_complete : MonoBehaviour
         }
         if (target_waypoint.missionNr == 6)
         {
-            if (Complete_mission_6.complete == Completed)
+            if (Complete_mission_6.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 6);
                         PlayerPrefs.SetInt("level6", 1);
@@ -184,11 +183,11 @@ public class Mission_complete : MonoBehaviour
         }
         if (target_waypoint.missionNr == 7)
         {
-            if (Complete_mission_7.complete == Completed)
+            if (Complete_mission_7.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 7);
                         PlayerPrefs.SetInt("level7", 1);
@@ -201,11 +200,11 @@ public class Mission_complete : MonoBehaviour
 
         if (target_waypoint.missionNr == 8)
         {
-            if (Complete_mission_8.complete == Completed)
+            if (Complete_mission_8.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 8);
                         PlayerPrefs.SetInt("level8", 1);
@@ -218,11 +217,11 @@ public class Mission_complete : MonoBehaviour
 
         if (target_waypoint.missionNr == 9)
         {
-            if (Complete_mission_9.complete == Completed)
+            if (Complete_mission_9.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 9);
                         PlayerPrefs.SetInt("level9", 1);
@@ -236,11 +235,11 @@ public class Mission_complete : MonoBehaviour
         // 13.
         if (target_waypoint.missionNr == 10)
         {
-            if (Complete_mission_10.complete == Completed)
+            if (Complete_mission_10.complete == true)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (Mission_complete.missionComplete != Completed)
+                    if (Mission_complete.missionComplete != true)
                     {
                         PlayerPrefs.SetInt("mission_complete", 10);
                         PlayerPrefs.SetInt("level10", 1);
@@ -301,8 +300,7 @@ public class Mission_complete : MonoBehaviour
     /// </summary>
     public void OnApplicationQuit()
     {
-        bool Completed = true;
-        if (Mission_complete.missionComplete == Completed)
+        if (Mission_complete.missionComplete == true)
         {
             switch (target_waypoint.missionNr)
             {

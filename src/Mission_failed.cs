@@ -24,8 +24,7 @@ public class Mission_failed : MonoBehaviour
 
     public void Update()
     {
-        bool Completed = true;
-        if (showGUI == Completed && Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
+        if (showGUI == true && Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
         {
             Mission_failed.missionFailed = true;
             if (GUI_guit.mission_GO != null)
@@ -36,7 +35,7 @@ public class Mission_failed : MonoBehaviour
             {
                 PlayerPrefs.SetInt("freeflight", 1);
             }
-            if (Resolution_script.lowRes == Completed)
+            if (Resolution_script.lowRes == true)
             {
                 Application.LoadLevel("temp_scene_menu");
             }
@@ -47,7 +46,7 @@ public class Mission_failed : MonoBehaviour
         }
         // The guard makes each failure start Delay once; every branch sets the flag before
         // starting the coroutine.
-        if (Mission_failed.missionFailed != Completed)
+        if (Mission_failed.missionFailed != true)
         {
             // Mission 2 fails when the target's renderer is hidden before
             // trigger_landing_vip.splneno is set.
@@ -83,7 +82,7 @@ public class Mission_failed : MonoBehaviour
             // Mission 5 fails on the static friendly_fire flag that Mission_failed_targets sets.
             if (target_waypoint.missionNr == 5)
             {
-                if (Mission_failed_targets.friendly_fire == Completed)
+                if (Mission_failed_targets.friendly_fire == true)
                 {
                     Mission_failed.missionFailed = true;
                     this.StartCoroutine_Auto(Delay());

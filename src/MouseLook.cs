@@ -96,10 +96,9 @@ public class MouseLook : MonoBehaviour
 
     public void Update()
     {
-        bool Completed = true;
         if (!target_helfires.locked)
         {
-            if (Flir_fov.wide == Completed)
+            if (Flir_fov.wide == true)
             {
                 if (!this.minigun)
                 {
@@ -129,7 +128,7 @@ public class MouseLook : MonoBehaviour
                 }
             }
         }
-        else if (Flir_fov.wide == Completed)
+        else if (Flir_fov.wide == true)
         {
             this.sensitivityX = 1 / this.Flir_Camera.camera.fieldOfView * 20;
             this.sensitivityY = 1 / this.Flir_Camera.camera.fieldOfView * 20;
@@ -139,7 +138,7 @@ public class MouseLook : MonoBehaviour
             this.sensitivityX = 1 / this.Flir_Camera.camera.fieldOfView * 10;
             this.sensitivityY = 1 / this.Flir_Camera.camera.fieldOfView * 10;
         }
-        if (MouseLook.calibrateFlir == Completed)
+        if (MouseLook.calibrateFlir == true)
         {
             this.Calibrate();
             MouseLook.calibrateFlir = false;
@@ -148,19 +147,19 @@ public class MouseLook : MonoBehaviour
         Vector3 acceleration;
         Quaternion xRotLook = default(Quaternion);
         Quaternion yRotLook = default(Quaternion);
-        if (Flir_script.inFlir == Completed)
+        if (Flir_script.inFlir == true)
         {
             acceleration = Input.acceleration;
             if (!Pause_script.pauseValue)
             {
-                if (MouseLook.calibrateFlir == Completed)
+                if (MouseLook.calibrateFlir == true)
                 {
                     this.Calibrate();
                     MouseLook.calibrateFlir = false;
                 }
                 if (this.axes == RotationAxes.MouseXAndY)
                 {
-                    if (Flir_fov.wide == Completed)
+                    if (Flir_fov.wide == true)
                     {
                         // In wide mode the divisor is halved, which doubles the turn per frame
                         // compared with narrow mode.

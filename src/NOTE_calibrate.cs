@@ -43,8 +43,7 @@ public class NOTE_calibrate : MonoBehaviour
 
     public void Update()
     {
-        bool Completed = true;
-        if (helicopter_script.calibratePressed == Completed)
+        if (helicopter_script.calibratePressed == true)
         {
             UnityEngine.Object.Destroy(this.gameObject);
         }

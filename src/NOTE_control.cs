@@ -68,16 +68,15 @@ public static bool controls_gone = false;
 	public void Update () {
 	
 	float dist = Dashboard_Gauges_Script.groundHit.distance;
-	bool show_control = true;
 	
-	if (dist <= 10 && NOTE_pedals.pedals_gone == show_control && show == false)
+	if (dist <= 10 && NOTE_pedals.pedals_gone == true && show == false)
 		{
 			StartCoroutine (Fade (0, 1,2));
 			// Keeps the fade-in from restarting on every later frame.
 			show = true;
 		}
 		
-		if (Dashboard_Gauges_Script.rychlostInt > 50 && NOTE_pedals.pedals_gone == show_control && !controls_gone)
+		if (Dashboard_Gauges_Script.rychlostInt > 50 && NOTE_pedals.pedals_gone == true && !controls_gone)
 		{
 			controls_gone = true;
 			StartCoroutine (Fade (1, 0,2));

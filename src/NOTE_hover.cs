@@ -65,17 +65,16 @@ public static bool hover_gone = false;
 	public void Update () {
 	
 	float dist = Dashboard_Gauges_Script.groundHit.distance;
-	bool show_hover = true;
 	
 	// Fades in at most once, within 10 units of the ground and with hover off.
-	if (dist <= 10 && Hover.hoverIsOn != show_hover && show == false)
+	if (dist <= 10 && Hover.hoverIsOn != true && show == false)
 		{
 			StartCoroutine (Fade (0, 1,2));
 			show = true;
 		}
 		
 		// Does not test show, so turning hover on also removes a hint that never faded in.
-		if (Hover.hoverIsOn == show_hover && !hover_gone)
+		if (Hover.hoverIsOn == true && !hover_gone)
 		{
 			// Set at once; it does not wait for the fade-out to end.
 			hover_gone = true;

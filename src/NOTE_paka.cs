@@ -61,9 +61,8 @@ bool show;
 	
 	// Update is called once per frame
 	public void Update () {
-	bool note_in = true;
 	
-	if (Calibrate_Script.showNote == note_in)
+	if (Calibrate_Script.showNote == true)
 		{
 			StartCoroutine (Fade (0, 1,2));
 			// Clearing the flag consumes the request, so one request gives one fade-in.

@@ -81,20 +81,18 @@ bool delayed;
 	// Update is called once per frame
 	public void Update () {
 	
-	bool show_pan = true;
-	bool flirCheck = false;
 	
-			if (NOTE_views.views_gone == show_pan && Flir_script.inFlir == flirCheck && show == false)
+			if (NOTE_views.views_gone == true && Flir_script.inFlir == false && show == false)
 		{
 			StartCoroutine (Fade (0, 1,2));
 			show = true;
 		}
 		
 		// Holds the hint on screen five seconds after it is shown.
-		if (show == show_pan && delayed == false)
+		if (show == true && delayed == false)
 		StartCoroutine(Delay());
 		
-		if (delayed == show_pan && !pan_gone)
+		if (delayed == true && !pan_gone)
 		{
 			pan_gone = true;
 			StartCoroutine (Fade (1,0,2));

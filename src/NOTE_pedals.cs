@@ -61,15 +61,14 @@ public Texture2D tex;
 //Fade the display on and off
 	public void  Update (){
 //Set the pedals display to on when above 1m from ground
-bool flag = true;
-		if (!(Dashboard_Gauges_Script.groundHit.distance <= 1) && NOTE_hover.hover_gone == flag && show == false)
+		if (!(Dashboard_Gauges_Script.groundHit.distance <= 1) && NOTE_hover.hover_gone == true && show == false)
 		{
 			StartCoroutine(Fade(0f, 1f, 2f));
 			// Keeps the fade-in from restarting every frame once the aircraft is above one metre.
 			show = true;
 		}
 		
-		if ((GUI_tail_rotor_negative.touched == flag || GUI_tail_rotor.touched == flag) && !pedals_gone)
+		if ((GUI_tail_rotor_negative.touched == true || GUI_tail_rotor.touched == true) && !pedals_gone)
 		{
 			pedals_gone = true;
 			StartCoroutine(Fade(1f, 0f, 2f));

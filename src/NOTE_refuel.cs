@@ -81,11 +81,10 @@ public class NOTE_refuel : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool test = true;
 
 		
 		// show makes this branch fire once. Delay1 clears delayed1 after five seconds.
-		if(NOTE_pan.pan_gone == test && Flir_script.inFlir == false && delayed1 == test && show == false)
+		if(NOTE_pan.pan_gone == true && Flir_script.inFlir == false && delayed1 == true && show == false)
 		{
 			StartCoroutine( Delay1() );
 			StartCoroutine( Fade( 0, 1.0f, 2f ) );
@@ -93,10 +92,10 @@ public class NOTE_refuel : MonoBehaviour {
 		}
 		
 		// delayed turns true five seconds after the hint appears, which starts the fade-out below.
-		if(show == test && delayed == false)
+		if(show == true && delayed == false)
 			StartCoroutine( Delay() );
 		
-		if(delayed == test && !refuel_gone)
+		if(delayed == true && !refuel_gone)
 		{
 			refuel_gone = true;
 			StartCoroutine( Fade( 1.0f, 0, 2f ) );

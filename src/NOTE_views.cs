@@ -60,16 +60,15 @@ public class NOTE_views : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool test = true;
 		
 		// show makes the fade-in start only once.
-		if(NOTE_control.controls_gone == test && show == false)
+		if(NOTE_control.controls_gone == true && show == false)
 		{
 			StartCoroutine( Fade( 0, 1.0f, 2f ) );
 			show = true;
 		}
 
-		if(NOTE_control.controls_gone == test && Flir_script.inFlir == test && !views_gone)
+		if(NOTE_control.controls_gone == true && Flir_script.inFlir == true && !views_gone)
 		{
 			views_gone = true;
 			StartCoroutine( Fade( 1.0f, 0, 2f ) );

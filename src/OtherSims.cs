@@ -62,7 +62,6 @@ public class OtherSims : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool test = true;
 		
 		// The texture is chosen every frame, so it always follows otherSims, whoever sets it.
 		if(otherSims == false)
@@ -78,7 +77,7 @@ public class OtherSims : MonoBehaviour {
 			Destroy( GameObject.Find("GUI_FLIR_tutorial(Clone)") );
 			// Opening the panel leaves the mission and free flight modes.
 			Mission1.mission = 0;
-			if(ControlsInfo.freeflight == test)
+			if(ControlsInfo.freeflight == true)
 				ControlsInfo.freeflight = false;
 			
 			if(!otherSims)

@@ -48,10 +48,9 @@ public class OtherSims_ApacheInfo : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		
-		bool test = true;
 
 		// Taps count only while the panel is open.
-		if(OtherSims.otherSims == test && Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
+		if(OtherSims.otherSims == true && Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 		{
 
 		}

@@ -46,10 +46,9 @@ public class OtherSims_BlackSharkInfo : MonoBehaviour
 	// Update is called once per frame
 	public void Update () {
 		
-		bool test = true;
 		
 		// Taps count only while OtherSims.otherSims is set.
-		if(OtherSims.otherSims == test && Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
+		if(OtherSims.otherSims == true && Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 		{
 
 		}

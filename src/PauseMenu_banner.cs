@@ -56,8 +56,7 @@ public class PauseMenu_banner : MonoBehaviour {
 	()
 	{
 	
-		bool True = true;
-		if (Pause_script.pauseValue == True){
+		if (Pause_script.pauseValue == true){
 		
 			guiTexture.enabled = true;
 			guiTexture.texture = guiResume;

@@ -37,8 +37,7 @@ public virtual void  Awake (){
 
 public virtual void  Update (){
 	// Update still runs at timeScale 0, so clearing the flag here resumes play.
-	bool pv = true;
-	if(Pause_script.pauseValue == pv)
+	if(Pause_script.pauseValue == true)
 	{
 	Time.timeScale = 0;
 	AudioListener.pause = true;

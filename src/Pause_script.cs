@@ -68,8 +68,7 @@ public class Pause_script : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool boo = true;
-        if (pauseValue == boo)
+        if (pauseValue == true)
         {
             // A timeScale of 0 freezes time-based movement, but Update still runs every frame, so
             // the tap check below keeps working.

@@ -19,8 +19,7 @@ public class Prefab_destroy : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool boo = true;
-        if (movable == boo)
+        if (movable == true)
         {
             StartCoroutine_Auto(Delay());
         }

@@ -22,13 +22,12 @@ public class Refuel_Script : UnityEngine.MonoBehaviour
     
     public virtual void OnTriggerEnter(UnityEngine.Collider other)
     {
-        bool boo = true;
         if (other.gameObject == body_Collider)
         {
             inRefuelCollider = true;
             // Ready only if rotor_Velocity is at most 0.35 and the helicopter has not crashed.
             // This is checked once on entry, not while the body stays inside.
-            if (!(helicopter_script.rotor_Velocity > 0.35f) && helicopter_script.crashedHelicopter != boo)
+            if (!(helicopter_script.rotor_Velocity > 0.35f) && helicopter_script.crashedHelicopter != true)
             {
                 refuelReady = true;
             }

@@ -94,8 +94,7 @@ public class Refuel_button_script : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool boo = true;
-        if (Refuel_Script.inRefuelCollider == boo)
+        if (Refuel_Script.inRefuelCollider == true)
         {
             this.guiTexture.enabled = true;
             this.guiTexture.texture = refuelBtn;

@@ -13,8 +13,7 @@ public class Rescue_rope_windUp : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool boo = true;
-        if (Rescue_trigger.rescuing == boo)
+        if (Rescue_trigger.rescuing == true)
         {
             // While a rescue is in progress, this moves up 10 units per second along its own up
             // axis, independent of frame rate.

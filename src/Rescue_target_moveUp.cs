@@ -15,8 +15,7 @@ public class Rescue_target_moveUp : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool boo = true;
-        if (Rescue_trigger.rescuing == boo)
+        if (Rescue_trigger.rescuing == true)
         {
             // The figure shows only when rychlostInt / 2.532 is below 15. For example, 37 gives
             // about 14.6 and shows it, while 38 gives about 15.01 and hides it.
@@ -38,7 +37,7 @@ public class Rescue_target_moveUp : UnityEngine.MonoBehaviour
             this.vojak.active = false;
         }
         // rescued wins over rescuing and hides the figure.
-        if (Rescue_trigger.rescued == boo)
+        if (Rescue_trigger.rescued == true)
         {
             this.vojak.active = false;
         }

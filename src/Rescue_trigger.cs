@@ -26,8 +26,7 @@ public class Rescue_trigger : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool boo = true;
-        if (rescuing == boo)
+        if (rescuing == true)
         {
             // The rescue target is destroyed on the first frame a rescue is in progress.
             UnityEngine.Object.Destroy(this.rescue_target);

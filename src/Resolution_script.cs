@@ -24,7 +24,6 @@ public class Resolution_script : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool boo = true;
         // When the build reports it is not genuine, no menu loads and the app stays on this scene.
         if (!UnityEngine.Application.genuine)
         {
@@ -32,7 +31,7 @@ public class Resolution_script : UnityEngine.MonoBehaviour
         }
         // Awake sets lowRes false, so the LO menu loads only if another script sets lowRes before
         // this Update.
-        if (lowRes == boo)
+        if (lowRes == true)
         {
             UnityEngine.Application.LoadLevel("Main_menu_LO");
         }

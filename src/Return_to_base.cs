@@ -28,12 +28,11 @@ public class Return_to_base : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool boo = true;
         // missionNr picks which flag ends the mission. Missions 1, 2, 7, 8, 9 and the first notice
         // of 10 do not check missionFailed.
         if (target_waypoint.missionNr == 1)
         {
-            if (target_waypoint.waypoint3_reached == boo)
+            if (target_waypoint.waypoint3_reached == true)
             {
                 if (!helicopter_script.crashedHelicopter)
                 {
@@ -48,7 +47,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         // Missions 2, 5 and the first notice of 10 all use trigger_landing_vip.splneno.
         if (target_waypoint.missionNr == 2)
         {
-            if (trigger_landing_vip.splneno == boo)
+            if (trigger_landing_vip.splneno == true)
             {
                 if (!helicopter_script.crashedHelicopter)
                 {
@@ -64,7 +63,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         {
             if (!Mission_failed.missionFailed)
             {
-                if (most_vip.splneno == boo)
+                if (most_vip.splneno == true)
                 {
                     if (!helicopter_script.crashedHelicopter)
                     {
@@ -81,7 +80,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         {
             if (!Mission_failed.missionFailed)
             {
-                if (lod_vip.splneno == boo)
+                if (lod_vip.splneno == true)
                 {
                     if (!helicopter_script.crashedHelicopter)
                     {
@@ -98,7 +97,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         {
             if (!Mission_failed.missionFailed)
             {
-                if (trigger_landing_vip.splneno == boo)
+                if (trigger_landing_vip.splneno == true)
                 {
                     if (!helicopter_script.crashedHelicopter)
                     {
@@ -115,7 +114,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         {
             if (!Mission_failed.missionFailed)
             {
-                if (trigger_landing_in.splneno == boo)
+                if (trigger_landing_in.splneno == true)
                 {
                     if (!helicopter_script.crashedHelicopter)
                     {
@@ -132,7 +131,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
             }
             if (!Mission_failed.missionFailed)
             {
-                if (trigger_landing.splneno == boo)
+                if (trigger_landing.splneno == true)
                 {
                     if (!helicopter_script.crashedHelicopter)
                     {
@@ -148,7 +147,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         }
         if (target_waypoint.missionNr == 7)
         {
-            if (target_waypoint.waypoint2_reached == boo)
+            if (target_waypoint.waypoint2_reached == true)
             {
                 if (!helicopter_script.crashedHelicopter)
                 {
@@ -162,7 +161,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         }
         if (target_waypoint.missionNr == 8)
         {
-            if (Complete_mission_8.splneno == boo)
+            if (Complete_mission_8.splneno == true)
             {
                 if (!helicopter_script.crashedHelicopter)
                 {
@@ -176,7 +175,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         }
         if (target_waypoint.missionNr == 9)
         {
-            if (Complete_mission_9.splneno == boo)
+            if (Complete_mission_9.splneno == true)
             {
                 if (!helicopter_script.crashedHelicopter)
                 {
@@ -191,7 +190,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         }
         if (target_waypoint.missionNr == 10)
         {
-            if (trigger_landing_vip.splneno == boo)
+            if (trigger_landing_vip.splneno == true)
             {
                 if (!helicopter_script.crashedHelicopter)
                 {
@@ -205,7 +204,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
             }
             if (!Mission_failed.missionFailed)
             {
-                if (Complete_mission_10.splneno == boo)
+                if (Complete_mission_10.splneno == true)
                 {
                     if (!helicopter_script.crashedHelicopter)
                     {

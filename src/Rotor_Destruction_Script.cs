@@ -57,7 +57,6 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 	
 	public virtual void Awake ()   {
 
-		bool on = true;
 		
 		// Static fields keep their values across scene loads, so they are reset here.
 		health = 50;
@@ -71,7 +70,7 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 		
 		// The rotor and crash flags are restored only when simLevel is true; otherwise they keep
 		// their earlier values.
-		if ((GUI_rotor.simLevel == on)) {
+		if (GUI_rotor.simLevel == true) {
 			helicopter_script.main_Rotor_Active = true;
 			
 			helicopter_script.tail_Rotor_Active = true;
@@ -85,7 +84,6 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 	
 	public virtual void Update ()   {
 
-		bool on = true;
 		
 		// Above a rotor velocity of 0.2 this renderer is hidden.
 		if ((helicopter_script.rotor_Velocity > 0.2f))
@@ -101,7 +99,7 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 			smoke.active = true;
 		}
 
-		if ((helicopter_script.crashedHelicopter == on)) {
+		if (helicopter_script.crashedHelicopter == true) {
 			if (smoke)
 				smoke.active = true;
 
@@ -120,7 +118,7 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 		}
 
 		// Both rotors are lost, so rotor state and engine are forced off every frame.
-		if (((main_Rotor_Crashed == on) && (down_Rotor_Crashed == on))) {
+		if ((main_Rotor_Crashed == true) && (down_Rotor_Crashed == true)) {
 			helicopter_script.rotor_Velocity = 0;
 			
 			if ((helicopter_script.rotor_Velocity > 0))

@@ -13,9 +13,8 @@ public class Show_rope : MonoBehaviour {
 	
 	public virtual void Update ()   {
 
-		bool on = true;
 		
-		if ((waypoint1.inWaypoint == on)) {
+		if (waypoint1.inWaypoint == true) {
 			// The rope needs the waypoint and a reading under 15 after dividing by 2.532. For
 			// example, 30 gives 11.8, so it shows.
 			if (!(Dashboard_Gauges_Script.rychlostInt / 2.532f >= 15))
@@ -29,7 +28,7 @@ public class Show_rope : MonoBehaviour {
 			rope.active = false;
 
 		// A finished rescue hides the rope whatever the checks above decided.
-		if ((Rescue_trigger.rescued == on))
+		if (Rescue_trigger.rescued == true)
 			rope.active = false;
 		
 	}

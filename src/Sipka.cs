@@ -6,10 +6,9 @@ public class Sipka : MonoBehaviour {
 	
 	public virtual void Update ()   {
 
-		bool on = true;
 		
 		// The arrow is visible only in third-person view with the map open.
-		if (((Flir_script.inThird == on) && (Map_script.showMap == on)))
+		if ((Flir_script.inThird == true) && (Map_script.showMap == true))
 			renderer.enabled = true;
 		
 		else

@@ -20,10 +20,9 @@ public class Sniper_gun : MonoBehaviour {
 	
 	public virtual void Update ()   {
 
-		bool on = true;
 
 		// Fires only on a left click that lands on the visible icon.
-		if (((sniper_gun_icon.active == on) && Input.GetMouseButtonDown(0) && sniper_gun_icon.guiTexture.HitTest(Input.mousePosition))) {
+		if ((sniper_gun_icon.active == true) && Input.GetMouseButtonDown(0) && sniper_gun_icon.guiTexture.HitTest(Input.mousePosition)) {
 			shoot = true;
 
 			sniper_gun_icon.active = false;
@@ -33,7 +32,7 @@ public class Sniper_gun : MonoBehaviour {
 
 		// Only Start clears shoot. Once set, the raycast runs every frame and overwrites the
 		// static hit.
-		if ((shoot == on))
+		if (shoot == true)
 			Physics.Raycast(transform.position, transform.forward, out hit);
 		
 	}

@@ -21,18 +21,17 @@ public class Target_note : MonoBehaviour {
 	
 	public virtual void Update ()   {
 
-		bool on = true;
 		
 		// Third-person view hides the note every frame.
-		if ((Flir_script.inThird == on))
+		if (Flir_script.inThird == true)
 			guiTexture.enabled = false;
 
 		// This fires only once the view note is gone. It starts new coroutines every frame while
 		// that holds, so several can wait at once.
-		if ((Target_view_note.target_view_note_gone == on)) {
+		if (Target_view_note.target_view_note_gone == true) {
 			StartCoroutine_Auto(Delay());
 
-			if ((target_note_show == on))
+			if (target_note_show == true)
 				StartCoroutine_Auto(TargetNoteTurnOff());
 		}
 

@@ -21,7 +21,6 @@ public class Target_view_note : MonoBehaviour {
 	
 	public virtual void Update ()   {
 
-		bool on = true;
 		
 		// A new Delay starts every frame. Until the show flag is set, 3 s and one frame later,
 		// each frame adds another waiting coroutine.
@@ -29,7 +28,7 @@ public class Target_view_note : MonoBehaviour {
 
 		// Once shown, every frame starts a 4-second turn-off. The first to finish hides the note
 		// and sets the flag Target_note waits for.
-		if ((target_view_note_show == on))
+		if (target_view_note_show == true)
 			StartCoroutine_Auto(TargetViewNoteTurnOff());
 		
 	}

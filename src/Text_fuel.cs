@@ -8,11 +8,10 @@ public class Text_fuel : MonoBehaviour {
 	
 	public virtual void Update ()   {
 		
-		bool on = true;
 		
 		// In cockpit view the colour follows hudColor: 1 is green, 2 is red, 3 is yellow. Other
 		// values keep the last colour.
-		if ((Flir_script.inCockpit == on))
+		if (Flir_script.inCockpit == true)
 			if (!helicopter_script.crashedHelicopter) {
 				renderer.enabled = true;
 
@@ -33,7 +32,7 @@ public class Text_fuel : MonoBehaviour {
 			else
 				renderer.enabled = false;
 		
-		else if ((Flir_script.inThird == on)) {
+		else if (Flir_script.inThird == true) {
 			// Third-person view is always green and stays shown even after a crash. Other views
 			// leave the text unchanged.
 			renderer.material.color = new Color(0, 1, (float)0.0F, 2);

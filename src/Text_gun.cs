@@ -8,10 +8,9 @@ public class Text_gun : MonoBehaviour {
 	
 	public virtual void Update ()   {
 
-		bool on = true;
 		
 		// Cockpit view uses the "CAN" label and hudColor colours, and is hidden after a crash.
-		if ((Flir_script.inCockpit == on))
+		if (Flir_script.inCockpit == true)
 			if (!helicopter_script.crashedHelicopter) {
 				renderer.enabled = true;
 

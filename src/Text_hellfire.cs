@@ -36,9 +36,8 @@ public class Text_hellfire : MonoBehaviour {
 	
 	public virtual void Update ()   {
 
-		bool on = true;
 		
-		if ((Flir_script.inCockpit == on))
+		if (Flir_script.inCockpit == true)
 			if (!helicopter_script.crashedHelicopter) {
 				renderer.enabled = true;
 
@@ -52,7 +51,7 @@ public class Text_hellfire : MonoBehaviour {
 					renderer.material.color = Color.yellow;
 
 				// Only the apache uses the upper-case label, and only in cockpit view.
-				if ((apache == on))
+				if (apache == true)
 					gunCount = (napis_velky + ": " + Create_missile.helfire_number);
 
 				else

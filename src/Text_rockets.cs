@@ -37,8 +37,7 @@ public class Text_rockets : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isOn = true;
-		if (Flir_script.inCockpit == isOn)
+		if (Flir_script.inCockpit == true)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -56,7 +55,7 @@ public class Text_rockets : MonoBehaviour
 				{
 					((Component)this).renderer.material.color = Color.yellow;
 				}
-				if (apache == isOn)
+				if (apache == true)
 				{
 					// The count always comes from apache_rockets.bullet_amount whatever the
 					// vehicle, e.g. "HYDRA: 14".
@@ -73,7 +72,7 @@ public class Text_rockets : MonoBehaviour
 				((Component)this).renderer.enabled = false;
 			}
 		}
-		else if (Flir_script.inThird == isOn)
+		else if (Flir_script.inThird == true)
 		{
 			((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
 			((Component)this).renderer.enabled = true;

@@ -14,8 +14,7 @@ public class Text_rpm : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool isOn = true;
-		if (Flir_script.inCockpit == isOn)
+		if (Flir_script.inCockpit == true)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{

@@ -11,8 +11,7 @@ public class Text_rychlost : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isOn = true;
-		if (Flir_script.inCockpit == isOn)
+		if (Flir_script.inCockpit == true)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -32,14 +31,14 @@ public class Text_rychlost : MonoBehaviour
 				}
 				// Apache is tested first, so it wins if ka50 is also set. Both show the bare
 				// number with no label or unit.
-				if (Flir_script.Apache == isOn)
+				if (Flir_script.Apache == true)
 				{
 					// Dividing by 2.532 gives knots, e.g. 506 becomes 199.8, shown as 200.
 					// Mathf.Round sends an exact .5 to the even number.
 					rychlost = "" + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f);
 					Text.text = rychlost;
 				}
-				else if (Text_vyska.ka50 == isOn)
+				else if (Text_vyska.ka50 == true)
 				{
 					rychlost = "" + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f);
 					Text.text = rychlost;
@@ -55,7 +54,7 @@ public class Text_rychlost : MonoBehaviour
 				((Component)this).renderer.enabled = false;
 			}
 		}
-		else if (Flir_script.inThird == isOn)
+		else if (Flir_script.inThird == true)
 		{
 			// In third-person view the ka50 text stays hidden. Other vehicles show it in fixed
 			// green regardless of hudColor.

@@ -73,9 +73,8 @@ public class _Achievement : MonoBehaviour {
 	 /// </summary>
 	 public IEnumerator Crashes()
         {
-			bool foundchanged = true;
 			yield return new WaitForSeconds(1);
-                if (!crashed && helicopter_script.crashedHelicopter == foundchanged)
+                if (!crashed && helicopter_script.crashedHelicopter == true)
 				{
 				// A missing key reads as 0, so the first crash stores 1.
 				crashes = PlayerPrefs.GetInt("carrier_crashes");

@@ -64,9 +64,8 @@ public class bHot_napis : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool on = true;
 		// Checked every frame, so the label reappears as soon as the display is switched off.
-		if (DTV_script.dtvOn == on)
+		if (DTV_script.dtvOn == true)
 		{
 			guiTexture.enabled = false;
 		}

@@ -25,8 +25,7 @@ public class chatter_1 : MonoBehaviour {
 	}
 
 	public void Update() {
-		bool test = true;
-		if(Flir_script.inThird == test)
+		if(Flir_script.inThird == true)
 			audio.volume = 0;
 		else
 			audio.volume = 0.252f;

@@ -16,12 +16,11 @@ public class cockpit_note : MonoBehaviour {
 	}
 	
 	public void Update() {
-		bool test = true;
 		// The note appears only in the tutorial, after Map_note reports its note gone.
-		if (Tutorial.tutorialOn == test) {
-			if (Map_note.map_note_gone == test) {
+		if (Tutorial.tutorialOn == true) {
+			if (Map_note.map_note_gone == true) {
 				StartCoroutine(Delay());
-				if(cockpit_note_show == test)
+				if(cockpit_note_show == true)
 					StartCoroutine(cockpitNoteTurnOff());
 			}
 		} else

@@ -17,8 +17,7 @@ public class compass_cylinder : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool test = true;
-		if(Flir_script.inCockpit == test && helicopter_script.crashedHelicopter == false) {
+		if(Flir_script.inCockpit == true && helicopter_script.crashedHelicopter == false) {
 			// eulerAngles.y already lies in 0–360; the modulo only catches values above.
 			normRot = Mathf.Abs(mainCamera.transform.eulerAngles.y);
 			if(!(normRot <= 360))
@@ -34,7 +33,7 @@ public class compass_cylinder : MonoBehaviour {
 			renderer.enabled = true;
 			renderer.material.mainTexture = hudTex;
 			renderer.material.color = Color.green;
-		} else if (Flir_script.inFlir == test && helicopter_script.crashedHelicopter == false) {
+		} else if (Flir_script.inFlir == true && helicopter_script.crashedHelicopter == false) {
 			normRot = Mathf.Abs(flirCamera.transform.eulerAngles.y);
 			if(!(normRot <= 360))
 				normRot %= 360;

@@ -6,11 +6,10 @@ public class cross_active : MonoBehaviour {
 	public Texture2D cross_active_tex;
 
 	public void Start() {
-		bool test = true;
 		// Hidden until Update finds an active target in FLIR or cockpit view.
 		guiTexture.enabled = false;
 		// Low-res: 64×64 box at (-32,-27).
-		if (Resolution_script.lowRes == test) {
+		if (Resolution_script.lowRes == true) {
 			var setX = -32;
 			// pixelInset hands back a struct copy, so each change is written back.
 			Rect rectX = guiTexture.pixelInset;
@@ -82,13 +81,12 @@ public class cross_active : MonoBehaviour {
 	}
 
 	public void Update() {
-		bool test = true;
 		// White in FLIR, green in cockpit, as on the compass.
-		if (target_helfires.cross_active == test && Flir_script.inFlir == test) {
+		if (target_helfires.cross_active == true && Flir_script.inFlir == true) {
 			guiTexture.enabled = true;
 			guiTexture.color = Color.white;
 		}
-		else if (target_helfires.cross_active == test && Flir_script.inCockpit == test) {
+		else if (target_helfires.cross_active == true && Flir_script.inCockpit == true) {
 			guiTexture.enabled = true;
 			guiTexture.color = Color.green;
 		} else

@@ -6,9 +6,8 @@ public class disable_renderer : MonoBehaviour {
 	public GameObject packa;
 	
 	public void Update () {
-		bool test = true;
 		// Hides packa while paused and reactivates it every frame otherwise.
-		if(Pause_script.pauseValue == test)
+		if(Pause_script.pauseValue == true)
 			packa.active = false;
 		else
 			packa.active = true;

@@ -53,7 +53,6 @@ public class engine_button : MonoBehaviour {
 	}
 
 	public void Update() {
-		bool test = true;
 		if(GUI_GameOver.gameOver == false && helicopter_script.crashedHelicopter == false) {
 			// Toggling works only while paka.hodnota stays under 0.35.
 			if (paka.hodnota < 0.35f) {
@@ -61,7 +60,7 @@ public class engine_button : MonoBehaviour {
 					guiTexture.enabled = true;
 				else
 					guiTexture.enabled = false;
-				if (engineOff == test) {
+				if (engineOff == true) {
 					guiTexture.texture = Off_texture;
 					// The FLIR check blocks taps on the hidden button.
 					if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition) && Flir_script.inFlir == false) {

@@ -12,8 +12,7 @@ public class fpm : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool test = true;
-		if(Flir_script.inCockpit == test) {
+		if(Flir_script.inCockpit == true) {
 			if(helicopter_script.crashedHelicopter == false) {
 				renderer.enabled = true;
 				// hudColor 1, 2, 3 pick green, red, yellow; other values keep the last colour.

@@ -8,11 +8,10 @@ public class fpm_color : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool test = true;
 		// Only Awake re-enables the renderer, so after a crash it stays hidden.
-		if (helicopter_script.crashedHelicopter == test)
+		if (helicopter_script.crashedHelicopter == true)
 			renderer.enabled = false;
-		if(Flir_script.inCockpit == test) {
+		if(Flir_script.inCockpit == true) {
 			if (HUD_color.hudColor == 1)
 				renderer.material.color = Color.green;
 			if (HUD_color.hudColor == 2)

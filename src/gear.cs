@@ -48,11 +48,10 @@ public class gear : MonoBehaviour {
 	}
 
 	public void Update() {
-		bool test = true;
 		// In FLIR view the button hides and ignores taps.
 		if(Flir_script.inFlir == false) {
 			guiTexture.enabled = true;
-			if (gearIsOn == test) {
+			if (gearIsOn == true) {
 				guiTexture.texture = gearOn;
 				if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)) {
 					audio.Play();

@@ -24,14 +24,13 @@ public class pedals_note : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on = true;
-        if (Tutorial.tutorialOn == on)
+        if (Tutorial.tutorialOn == true)
         {
-            if (tilt_note_side.tilt_side_note_gone == on)
+            if (tilt_note_side.tilt_side_note_gone == true)
             {
                 StartCoroutine_Auto(Delay());
 
-                if (pedals_note_show == on)
+                if (pedals_note_show == true)
                     StartCoroutine_Auto(PedalsNoteTurnOff());
             }
         }

@@ -32,7 +32,6 @@ public class rocket_destroy : MonoBehaviour
 	
 	public virtual void Update ()
 	{ 
-		bool pos = true;
 		
 		// Read again each frame, so the rocket follows whichever target the launcher picked most
 		// recently. With none (the player crashed or gone) it flies on straight.
@@ -48,12 +47,12 @@ public class rocket_destroy : MonoBehaviour
 		transform.position = transform.position + (transform.forward*Speed*Time.deltaTime);
 		
         // Static flag shared by all rockets, so every live rocket goes once it is set.
-        if (Apache_2_collider.ApacheHit == pos)
+        if (Apache_2_collider.ApacheHit == true)
         {
             Destroy(gameObject);
         }
 		
-		if(helicopter_script.crashedHelicopter == pos)
+		if(helicopter_script.crashedHelicopter == true)
 		{
 			helicopter_script.rotor_Velocity = 0;
 		}

@@ -30,7 +30,6 @@ public class rocket_destroy_short : MonoBehaviour
 	
 	public virtual void Update ()
 	{ 
-		bool pos = true;
 		
 		// Tracks the short launcher's target, not the long launcher's.
 		target = raketomet_rotation_short.rocket_target.transform;
@@ -41,7 +40,7 @@ public class rocket_destroy_short : MonoBehaviour
 		
 		
 		// While crashed, the rotor is held stopped and rotor health held at zero on every frame.
-		if(helicopter_script.crashedHelicopter == pos)
+		if(helicopter_script.crashedHelicopter == true)
 		{
 			helicopter_script.rotor_Velocity = 0;
 			Rotor_Destruction_Script.health = 0;

@@ -39,10 +39,9 @@ public class rpg_rotation : MonoBehaviour
 
     public virtual void Update()
     {
-        bool i = true;
 		
         // Aims and fires only while the player is inside the launch radius.
-        if (rpg_radius.inRadius == i)
+        if (rpg_radius.inRadius == true)
         {
             Quaternion rot;
 
@@ -92,9 +91,8 @@ public class rpg_rotation : MonoBehaviour
 
     public virtual IEnumerator Delay()
     {
-        bool i = true;
 
-        if (fired == i)
+        if (fired == true)
         {
             // Cooldown: 30 seconds before any launcher may fire again.
             yield return new WaitForSeconds(30);

@@ -83,7 +83,6 @@ public class simulation_btn : MonoBehaviour
 
     public virtual void Update()
     {
-        bool pos = true;
 
         guiTexture.enabled = true;
 
@@ -94,7 +93,7 @@ public class simulation_btn : MonoBehaviour
         // On iOS a touch is reported as mouse button 0, so a tap on the button starts play.
         if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 		{
-			if(missions == pos)
+			if(missions == true)
 			{
 				// Swipe index n from 0 to 9 maps to mission 10+n, so index 3 gives 13; index 10
 				// maps to 110. Any other index does nothing, with no sound and no start.

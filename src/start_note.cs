@@ -57,11 +57,10 @@ public class start_note : MonoBehaviour
 
     public virtual void Update()
     {
-        bool pos = true;
 
         // Rechecked each frame; the hint shows only while the engine is off and the helicopter has
         // not crashed.
-        if(engine_button.engineOff == pos && !helicopter_script.crashedHelicopter)
+        if(engine_button.engineOff == true && !helicopter_script.crashedHelicopter)
         guiTexture.enabled = true;
         else
         guiTexture.enabled = false;

@@ -14,11 +14,10 @@ public class tank_particle_stop : MonoBehaviour
 
     public virtual void Update()
     {
-        bool pos = true;
 
         // check stays false while StopEmit waits, so only one check runs at a time, once every 2
         // seconds.
-        if(check == pos)
+        if(check == true)
         StartCoroutine(StopEmit());
     }
 

@@ -29,17 +29,16 @@ public class tilt_note : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 
 		// Update starts a new coroutine every frame while these hold; the show flag only stops new
 		// ones from acting after the first reveal.
-		if (Tutorial.tutorialOn == flag)
+		if (Tutorial.tutorialOn == true)
 		{
-			if (accelerometer_note.accel_note_gone == flag)
+			if (accelerometer_note.accel_note_gone == true)
 			{
 				StartCoroutine(Delay());
 
-				if (this.tilt_note_show == flag)
+				if (this.tilt_note_show == true)
 				{
 					StartCoroutine(TiltNoteTurnOff());
 				}

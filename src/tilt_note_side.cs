@@ -29,17 +29,16 @@ public class tilt_note_side : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 
-		if (Tutorial.tutorialOn == flag)
+		if (Tutorial.tutorialOn == true)
 		{
-			if (tilt_note.tilt_note_gone == flag)
+			if (tilt_note.tilt_note_gone == true)
 			{
 				StartCoroutine(Delay());
 
 				// Once shown, a turn-off coroutine is started on every frame, so the texture is
 				// hidden seven seconds after the first of them.
-				if (this.tilt_side_note_show == flag)
+				if (this.tilt_side_note_show == true)
 				{
 					StartCoroutine(TiltSideNoteTurnOff());
 				}

@@ -46,7 +46,6 @@ public class trigger_landing : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool flag = true;
 
 		// Each re-entry starts another unloading chain; nothing here stops a second one.
 		if (other.gameObject.name == "Collider" || other == this.coll)
@@ -55,7 +54,7 @@ public class trigger_landing : MonoBehaviour
 			// flag; completion is then set by Vyloz7.
 			if (target_waypoint.missionNr == 6)
 			{
-				if (!helicopter_script.crashedHelicopter && trigger_landing_in.splneno == flag)
+				if (!helicopter_script.crashedHelicopter && trigger_landing_in.splneno == true)
 				{
 					StartCoroutine(Vyloz());
 				}

@@ -41,15 +41,14 @@ public class uh60_gun : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 
 		// Fires only when shooting is requested, at least 0.07 seconds have passed and ammunition
 		// remains.
-		if ((((GUI_gun_UH60.shooting != flag || this.weapon_Fire_Timer < this.weapon_Fire_Delay || uh60_gun.bullet_amount <= 0) ? 1 : 0)) == 0)
+		if ((((GUI_gun_UH60.shooting != true || this.weapon_Fire_Timer < this.weapon_Fire_Delay || uh60_gun.bullet_amount <= 0) ? 1 : 0)) == 0)
 		{
 			Transform bullet;
 
-			if (Flir_script.inFlir == flag)
+			if (Flir_script.inFlir == true)
 			{
 				// Inside the FLIR view bullets spawn at spawnPoint with the camera rotation and
 				// more force than outside it.

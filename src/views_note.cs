@@ -30,15 +30,14 @@ public class views_note : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 
-		if (Tutorial.tutorialOn == flag)
+		if (Tutorial.tutorialOn == true)
 		{
-			if (Hover.hoverIsOn == flag)
+			if (Hover.hoverIsOn == true)
 			{
 				StartCoroutine(Delay());
 
-				if (views_note.views_note_on == flag)
+				if (views_note.views_note_on == true)
 				{
 					StartCoroutine(TurnNoteOff());
 				}

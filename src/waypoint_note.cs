@@ -27,14 +27,13 @@ public class waypoint_note : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on = true;
-        if (Tutorial.tutorialOn == on)
+        if (Tutorial.tutorialOn == true)
         {
-            if (pedals_note.pedals_note_gone == on)
+            if (pedals_note.pedals_note_gone == true)
             {
                 StartCoroutine_Auto(Delay());
 
-                if (waypoint_note_show == on)
+                if (waypoint_note_show == true)
                     StartCoroutine_Auto(WaypointNoteTurnOff());
             }
         }
