@@ -102,6 +102,4 @@ public class Flir_script_gun : MonoBehaviour {
 		}
 
 	}
-	
-	public  void Main (){}
 }

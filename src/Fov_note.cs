@@ -45,6 +45,4 @@ public class Fov_note : MonoBehaviour {
 		yield return null;
 		fov_note_gone = true;
 	}
-	
-	public  void Main (){}
 }

@@ -172,6 +172,4 @@ public class Fuel : MonoBehaviour {
 		
 		return time;
 	}
-	
-	public  void Main (){}
 }

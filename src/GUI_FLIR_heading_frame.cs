@@ -108,8 +108,4 @@ public class GUI_FLIR_heading_frame : MonoBehaviour
 			guiTexture.enabled = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

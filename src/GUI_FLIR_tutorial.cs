@@ -140,8 +140,4 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 		pause_camera_switch = false;
 		UnityEngine.Object.Destroy(gameObject);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

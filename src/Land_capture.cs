@@ -76,8 +76,4 @@ public class Land_capture : MonoBehaviour
 			t += Time.deltaTime * speed;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

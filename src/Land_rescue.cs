@@ -58,8 +58,4 @@ public class Land_rescue : MonoBehaviour
 			t += Time.deltaTime * speed;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -168,8 +168,4 @@ public class Landing_hard : MonoBehaviour
 			touched = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -13,8 +13,4 @@ public class Light_Pulse_Script : MonoBehaviour
 		// The sine term swings intensity between -1.5 and 0.5, with a period of π seconds.
 		light.intensity = Mathf.Sin(Time.time * 2) - 0.5f;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

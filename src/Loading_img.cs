@@ -41,8 +41,4 @@ public class Loading_img : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -66,8 +66,4 @@ public class Map_Icon : MonoBehaviour
 			Map_script.showMap = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

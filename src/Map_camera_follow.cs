@@ -27,8 +27,4 @@ public class Map_camera_follow : MonoBehaviour
 		angles.y = Target.eulerAngles.y;
 		transform.eulerAngles = angles;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -66,8 +66,4 @@ public class Map_note : MonoBehaviour
 		yield return null;
 		map_note_gone = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -89,8 +89,4 @@ public class Map_overlay : MonoBehaviour
 			guiTexture.enabled = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

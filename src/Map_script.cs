@@ -49,8 +49,4 @@ public class Map_script : MonoBehaviour
 			camera_map.active = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -571,8 +571,4 @@ public class Menu_controls : UnityEngine.MonoBehaviour
         yield return new UnityEngine.WaitForSeconds((float)3);
         yield return null;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -65,8 +65,4 @@ public class Minigun_camera_script : UnityEngine.MonoBehaviour
         position.z = this.helicopter.transform.position.z;
         this.transform.position = position;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -51,8 +51,4 @@ public class Mission1 : UnityEngine.MonoBehaviour
         vehicle = "uh60";
         location = "carrier";
     }
-
-    public virtual void Main()
-    {
-    }
 }

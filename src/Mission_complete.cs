@@ -349,8 +349,5 @@ public class Mission_complete : MonoBehaviour
             }
         }
     }
-    public void Main()
-    {
-    }
     
 }

@@ -122,8 +122,5 @@ public class Mission_failed : MonoBehaviour
             t += Time.deltaTime * speed;
         }
     }
-    public void Main()
-    {
-    }
   
 }

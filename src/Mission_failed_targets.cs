@@ -27,8 +27,5 @@ public class Mission_failed_targets : MonoBehaviour
             }
         }
     }
-    public void Main()
-    {
-    }
   
 }

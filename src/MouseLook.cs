@@ -236,8 +236,5 @@ public class MouseLook : MonoBehaviour
         MouseLook.rotationX = 0;
         MouseLook.rotationY = 0;
     }
-    public void Main()
-    {
-    }
     
 }

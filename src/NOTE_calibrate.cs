@@ -77,8 +77,5 @@ public class NOTE_calibrate : MonoBehaviour
         yield return new WaitForSeconds((float)5);
         UnityEngine.Object.Destroy(this.gameObject);
     }
-    public void Main()
-    {
-    }
    
 }

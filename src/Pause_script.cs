@@ -110,8 +110,4 @@ public class Pause_script : UnityEngine.MonoBehaviour
     {
         pauseValue = true;
     }
-    
-    public virtual void Main()
-    {
-    }
 }

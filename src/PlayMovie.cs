@@ -42,8 +42,4 @@ public class PlayMovie : UnityEngine.MonoBehaviour
             }
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

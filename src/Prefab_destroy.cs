@@ -31,8 +31,4 @@ public class Prefab_destroy : UnityEngine.MonoBehaviour
         UnityEngine.Object.Destroy(this.gameObject);
         yield return null;
     }
-    
-    public virtual void Main()
-    {
-    }
 }

@@ -55,8 +55,4 @@ public class RateTheApp : UnityEngine.MonoBehaviour
             }
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

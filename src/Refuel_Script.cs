@@ -47,8 +47,4 @@ public class Refuel_Script : UnityEngine.MonoBehaviour
             refuelReady = false;
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

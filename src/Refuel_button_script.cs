@@ -134,8 +134,4 @@ public class Refuel_button_script : UnityEngine.MonoBehaviour
             Fuel.refuel = false;
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

@@ -24,8 +24,4 @@ public class Reload_delay : UnityEngine.MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

@@ -20,8 +20,4 @@ public class Rescue_rope_windUp : UnityEngine.MonoBehaviour
             this.transform.Translate(UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * 10);
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

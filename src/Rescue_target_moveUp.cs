@@ -48,8 +48,4 @@ public class Rescue_target_moveUp : UnityEngine.MonoBehaviour
         yield return new UnityEngine.WaitForSeconds((float)1);
         yield break;
     }
-    
-    public virtual void Main()
-    {
-    }
 }

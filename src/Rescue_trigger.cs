@@ -79,8 +79,4 @@ public class Rescue_trigger : UnityEngine.MonoBehaviour
             rescuing = false;
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

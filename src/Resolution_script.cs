@@ -55,8 +55,4 @@ public class Resolution_script : UnityEngine.MonoBehaviour
         UnityEngine.Application.LoadLevel("Main_menu");
         yield return null;
     }
-    
-    public virtual void Main()
-    {
-    }
 }

@@ -257,8 +257,4 @@ public class Return_to_base : UnityEngine.MonoBehaviour
             t += UnityEngine.Time.deltaTime * speed;
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

@@ -12,8 +12,4 @@ public class Rotate_object : UnityEngine.MonoBehaviour
         // second at 60 fps.
         this.transform.Rotate((float)0, 0.5f, (float)0);
     }
-    
-    public virtual void Main()
-    {
-    }
 }

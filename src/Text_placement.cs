@@ -57,8 +57,4 @@ public class Text_placement : MonoBehaviour
 			((Component)this).transform.position = position;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

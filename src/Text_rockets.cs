@@ -82,8 +82,4 @@ public class Text_rockets : MonoBehaviour
 			Text.text = gunCount;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -71,8 +71,4 @@ public class Text_rychlost : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -74,8 +74,4 @@ public class bHot_napis : MonoBehaviour
 			guiTexture.enabled = true;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

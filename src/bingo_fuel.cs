@@ -21,8 +21,4 @@ public class bingo_fuel : MonoBehaviour
 		Destroy(gameObject);
 		Dashboard_Gauges_Script.bingo = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

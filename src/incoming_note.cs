@@ -28,7 +28,4 @@ public partial class incoming_note : MonoBehaviour
             UnityEngine.Object.Destroy(gameObject);
         }
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -23,7 +23,4 @@ public partial class ladder_rotation : MonoBehaviour
             transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, (float)value);
         }
     }
-    public virtual void Main()
-    {
-    }
 }

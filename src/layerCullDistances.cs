@@ -23,7 +23,4 @@ public partial class layerCullDistances : MonoBehaviour
         camera.layerCullDistances = distances2;
         camera.layerCullDistances = distances3;
     }
-    public virtual void Main()
-    {
-    }
 }

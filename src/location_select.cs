@@ -14,8 +14,5 @@ public partial class location_select : MonoBehaviour
     public virtual void Awake()
     {
     }
-    public virtual void Main()
-    {
-    }
 
 }

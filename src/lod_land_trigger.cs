@@ -48,8 +48,4 @@ public partial class lod_land_trigger : MonoBehaviour
         }
 
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -29,7 +29,4 @@ public partial class lod_vip : MonoBehaviour
             }
         }
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -97,8 +97,4 @@ public partial class machine_gun : MonoBehaviour
 
         }
     }
- 
-    public virtual void Main()
-    {
-    }
 }

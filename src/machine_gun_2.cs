@@ -95,8 +95,4 @@ public partial class machine_gun_2 : MonoBehaviour
 	    StartCoroutine(FireAgain());
         }
     }
- 
-    public virtual void Main()
-    {
-    }
 }

@@ -96,8 +96,4 @@ public partial class machine_gun_3 : MonoBehaviour
 
         }
     }
- 
-    public virtual void Main()
-    {
-    }
 }

@@ -17,7 +17,4 @@ public partial class machine_gun_bullet_collision : MonoBehaviour
 	    UnityEngine.Object.Destroy(gameObject);
         yield return null;
     }
-    public virtual void Main()
-    {
-    }
 }

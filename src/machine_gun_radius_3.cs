@@ -31,7 +31,4 @@ public partial class machine_gun_radius_3 : MonoBehaviour
                 inRadius = false;
         }
     }
-    public virtual void Main()
-    {
-    }
 }

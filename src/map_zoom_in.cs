@@ -64,7 +64,4 @@ public partial class map_zoom_in : MonoBehaviour
             guiTexture.enabled = false;
         }
     }
-    public virtual void Main()
-    {
-    }
 }

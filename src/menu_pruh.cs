@@ -17,7 +17,4 @@ public partial class menu_pruh : MonoBehaviour
         }
 
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -106,7 +106,4 @@ public partial class missions_btn : MonoBehaviour
             UnibillDemo.game_started = true;
         }
     }
-    public virtual void Main()
-    {
-    }
 }

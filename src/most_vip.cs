@@ -33,7 +33,4 @@ public partial class most_vip : MonoBehaviour
             }
         }
     }
-    public virtual void Main()
-    {
-    }
 }

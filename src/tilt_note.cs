@@ -71,8 +71,4 @@ public class tilt_note : MonoBehaviour
 		yield return null;
 		tilt_note.tilt_note_gone = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

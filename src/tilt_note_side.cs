@@ -71,8 +71,4 @@ public class tilt_note_side : MonoBehaviour
 		yield return null;
 		tilt_note_side.tilt_side_note_gone = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -132,8 +132,4 @@ public class trigger_landing : MonoBehaviour
 		target_waypoint.waypoint_nr = 4;
 		trigger_landing.splneno = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -115,8 +115,4 @@ public class trigger_landing_in : MonoBehaviour
 		this.audio.Play();
 		this.soldier7.active = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -51,8 +51,4 @@ public class trigger_landing_vip : MonoBehaviour
 		yield return new WaitForSeconds(2);
 		this.audio.Play();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -74,8 +74,4 @@ public class uh60_gun : MonoBehaviour
 
 		this.weapon_Fire_Timer = this.weapon_Fire_Timer + Time.deltaTime;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -16,8 +16,4 @@ public class variables_reset : MonoBehaviour
 		// Music starts enabled whenever this object wakes.
 		variables_reset.musicPlay = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -70,8 +70,4 @@ public class views_note : MonoBehaviour
 		yield return null;
 		views_note.views_note_gone = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

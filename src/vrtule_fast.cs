@@ -28,8 +28,4 @@ public class vrtule_fast : MonoBehaviour
 			this.renderer.enabled = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }
