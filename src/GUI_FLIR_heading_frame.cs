@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class GUI_FLIR_heading_frame : MonoBehaviour
 {
-	public GUI_FLIR_heading_frame()
-	{
-	}
-
 	/// <summary>
 	/// Each device class gets a fixed inset; a device matching no branch keeps the inset set in the
 	/// scene.

@@ -17,14 +17,6 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 
 	private bool delayed;
 
-	public GUI_FLIR_tutorial()
-	{
-	}
-
-	static GUI_FLIR_tutorial()
-	{
-	}
-
 	/// <summary>
 	/// Size doubles above 2000 px wide; at 1136 wide the factor is 1, so only the position moves.
 	/// </summary>

@@ -16,10 +16,6 @@ public class Land_capture : MonoBehaviour
 
 	public GameObject[] terrorist;
 
-	public Land_capture()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		show = false;

@@ -8,10 +8,6 @@ public class Land_rescue : MonoBehaviour
 {
 	public bool show;
 
-	public Land_rescue()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		show = false;

@@ -23,10 +23,6 @@ public class Landing_hard : MonoBehaviour
 
 	public GameObject achievement_audio;
 
-	public Landing_hard()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		takeoff_done = false;

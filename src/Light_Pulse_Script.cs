@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Light_Pulse_Script : MonoBehaviour
 {
-	public Light_Pulse_Script()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// The sine term swings intensity between -1.5 and 0.5, with a period of π seconds.

@@ -7,10 +7,6 @@ public class Loading_img : MonoBehaviour
 	[NonSerialized]
 	public static bool backPressed;
 
-	public Loading_img()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// This is reset on every load, so Escape quits until other code sets it.

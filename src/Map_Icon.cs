@@ -6,10 +6,6 @@ public class Map_Icon : MonoBehaviour
 {
 	public Texture2D mapIcon;
 
-	public Map_Icon()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		useGUILayout = false;

@@ -6,10 +6,6 @@ public class Map_camera_follow : MonoBehaviour
 {
 	public Transform Target;
 
-	public Map_camera_follow()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// At start, the target's yaw is copied into roll.

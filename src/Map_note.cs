@@ -12,10 +12,6 @@ public class Map_note : MonoBehaviour
 	[NonSerialized]
 	public static bool map_note_gone;
 
-	public Map_note()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		guiTexture.enabled = false;

@@ -6,10 +6,6 @@ public class Map_overlay : MonoBehaviour
 {
 	public Texture2D mapOverlay;
 
-	public Map_overlay()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Checks go from the largest screens down. Width or device generation picks the first

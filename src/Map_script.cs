@@ -11,10 +11,6 @@ public class Map_script : MonoBehaviour
 	[NonSerialized]
 	public static bool showMap;
 
-	public Map_script()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		// The scene must contain an object named "minimap", or the next line throws.

@@ -9,10 +9,6 @@ public class Pause_script : UnityEngine.MonoBehaviour
     [System.NonSerialized]
     public static bool pauseValue;
     
-    public Pause_script()
-    {
-    }
-    
     public virtual void Start()
     {
         pauseValue = false;

@@ -7,10 +7,6 @@ public class PlayMovie : UnityEngine.MonoBehaviour
 {
     public UnityEngine.Texture2D tutorialGUI;
     
-    public PlayMovie()
-    {
-    }
-    
     public virtual void Awake()
     {
         this.guiTexture.texture = tutorialGUI;

@@ -5,14 +5,6 @@ public class Prefab_destroy : UnityEngine.MonoBehaviour
     public static bool movable;
     
     
-    static Prefab_destroy()
-    {
-    }
-    
-    public Prefab_destroy()
-    {
-    }
-    
     /// <summary>
     /// While movable stays true, a new Delay starts every frame. The first one to finish destroys
     /// the object, which also stops the rest.

@@ -8,10 +8,6 @@ public class RateTheApp : UnityEngine.MonoBehaviour
     public UnityEngine.Texture2D rateIconTapped;
     private bool show_rate;
     
-    public RateTheApp()
-    {
-    }
-    
     public virtual void Start()
     {
         // At a width of 1920 the button is 90 px square. The other listed widths get 60 px. Any

@@ -11,10 +11,6 @@ public class Refuel_Script : UnityEngine.MonoBehaviour
     public static bool inRefuelCollider;
     public UnityEngine.GameObject body_Collider;
     
-    public Refuel_Script()
-    {
-    }
-    
     public virtual void Awake()
     {
         inRefuelCollider = false;

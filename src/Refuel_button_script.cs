@@ -19,14 +19,6 @@ public class Refuel_button_script : UnityEngine.MonoBehaviour
     public static int leaderBoard;
     
     
-    static Refuel_button_script()
-    {
-    }
-    
-    public Refuel_button_script()
-    {
-    }
-    
     public virtual void Start()
     {
         // The icon scales with screen width: 128 px at 2560, 96 at 1920, 64 at the other listed

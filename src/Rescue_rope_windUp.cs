@@ -3,10 +3,6 @@ public class Rescue_rope_windUp : UnityEngine.MonoBehaviour
 {
     public UnityEngine.GameObject[] chains;
     
-    public Rescue_rope_windUp()
-    {
-    }
-    
     public virtual void Start()
     {
     }

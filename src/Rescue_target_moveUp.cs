@@ -4,10 +4,6 @@ public class Rescue_target_moveUp : UnityEngine.MonoBehaviour
     public UnityEngine.Transform[] chain;
     public UnityEngine.GameObject vojak;
     
-    public Rescue_target_moveUp()
-    {
-    }
-    
     public virtual void Start()
     {
         this.vojak.active = false;

@@ -14,10 +14,6 @@ public class Rescue_trigger : UnityEngine.MonoBehaviour
     public float t;
     private bool waiting;
     
-    public Rescue_trigger()
-    {
-    }
-    
     public virtual void Start()
     {
         rescued = false;

@@ -11,10 +11,6 @@ public class Resolution_script : UnityEngine.MonoBehaviour
     [System.NonSerialized]
     public static bool ipad3;
     
-    public Resolution_script()
-    {
-    }
-    
     public virtual void Awake()
     {
         lowRes = false;

@@ -14,10 +14,6 @@ public class Return_to_base : UnityEngine.MonoBehaviour
     public UnityEngine.Texture2D tex_2;
     public bool show2;
     
-    public Return_to_base()
-    {
-    }
-    
     public virtual void Awake()
     {
         this.show = false;

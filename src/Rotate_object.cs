@@ -2,10 +2,6 @@
 public class Rotate_object : UnityEngine.MonoBehaviour
 {
     
-    public Rotate_object()
-    {
-    }
-    
     public virtual void Update()
     {
         // Turns 0.5 degrees around Y each frame, so speed depends on frame rate: 30 degrees per

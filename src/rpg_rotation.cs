@@ -23,10 +23,6 @@ public class rpg_rotation : MonoBehaviour
         damp = 1;
     }
 
-    static rpg_rotation()
-    {
-    }
-
     public virtual void Awake()
     {
         // Statics outlive a scene load, so they are reset here before any rocket is fired.

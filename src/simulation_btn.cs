@@ -10,11 +10,6 @@ public class simulation_btn : MonoBehaviour
 	public bool missions;
 	
 	
-	static simulation_btn()
-    {
-        
-    }
-
     public virtual void Start()
     {
         float width;

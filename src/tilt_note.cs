@@ -16,10 +16,6 @@ public class tilt_note : MonoBehaviour
 	[NonSerialized]
 	public static bool tilt_note_gone;
 
-	public tilt_note()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		this.guiTexture.enabled = false;

@@ -16,10 +16,6 @@ public class tilt_note_side : MonoBehaviour
 	[NonSerialized]
 	public static bool tilt_side_note_gone;
 
-	public tilt_note_side()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		this.guiTexture.enabled = false;

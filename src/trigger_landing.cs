@@ -28,10 +28,6 @@ public class trigger_landing : MonoBehaviour
 
 	public GameObject soldier7;
 
-	public trigger_landing()
-	{
-	}
-
 	public virtual void Start()
 	{
 		trigger_landing.splneno = false;

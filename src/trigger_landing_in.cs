@@ -28,10 +28,6 @@ public class trigger_landing_in : MonoBehaviour
 
 	public GameObject soldier7;
 
-	public trigger_landing_in()
-	{
-	}
-
 	public virtual void Start()
 	{
 		trigger_landing_in.splneno = false;

@@ -14,10 +14,6 @@ public class trigger_landing_vip : MonoBehaviour
 	[NonSerialized]
 	public static bool splneno;
 
-	public trigger_landing_vip()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		trigger_landing_vip.splneno = false;

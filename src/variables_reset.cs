@@ -7,10 +7,6 @@ public class variables_reset : MonoBehaviour
 	[NonSerialized]
 	public static bool musicPlay;
 
-	public variables_reset()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		// Music starts enabled whenever this object wakes.

@@ -17,10 +17,6 @@ public class views_note : MonoBehaviour
 	[NonSerialized]
 	public static bool views_note_gone;
 
-	public views_note()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		this.guiTexture.enabled = false;

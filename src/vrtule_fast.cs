@@ -8,10 +8,6 @@ using UnityEngine;
 [System.Serializable]
 public class vrtule_fast : MonoBehaviour
 {
-	public vrtule_fast()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		this.renderer.enabled = false;
