@@ -100,9 +100,8 @@ public class GUI_OtherSims_background : MonoBehaviour {
 	
 public virtual void Update (){
 		
-	var condition = true;
 	
-	if(OtherSims.otherSims == condition)
+	if(OtherSims.otherSims == true)
 		guiTexture.enabled = true;
 	else
 		guiTexture.enabled = false;

@@ -20,9 +20,8 @@ public class GUI_OtherSims_briefing : MonoBehaviour {
 	
 public virtual void Update (){
 			
-	var condition = true;
 	
-	if(OtherSims.otherSims == condition)
+	if(OtherSims.otherSims == true)
 		guiTexture.enabled = true;
 	
 	else

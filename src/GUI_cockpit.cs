@@ -8,9 +8,8 @@ public class GUI_cockpit : MonoBehaviour {
 
 public virtual void Update (){
 	
-	var condition = true;
 	// Cockpit check runs every frame but takes no action yet.
-	if(Flir_script.inCockpit == condition){
+	if(Flir_script.inCockpit == true){
 	}
 }
 }

@@ -24,16 +24,15 @@ public class gear_animation : MonoBehaviour
 
 	public void Update()
 	{
-		var cond = true;
 
 		// goDown wins when both flags are set; each is cleared after one use so the clip runs
 		// once.
-		if (gear.goDown == cond)
+		if (gear.goDown == true)
 		{
 
 			Vysunout();
 		}
-		else if (gear.goUp == cond)
+		else if (gear.goUp == true)
 		{
 			Zasunout();
 		}

@@ -14,9 +14,8 @@ public class gun_Flir : MonoBehaviour
 	public void Update()
 	{
 
-		var cond = true;
 
-		if (Flir_script.inFlir == cond)
+		if (Flir_script.inFlir == true)
 		{
 			gun.active = true;
 		}

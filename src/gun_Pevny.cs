@@ -14,9 +14,8 @@ public class gun_Pevny : MonoBehaviour
 	public void Update()
 	{
 
-		var cond = true;
 
-		if (Flir_script.inFlir == cond)
+		if (Flir_script.inFlir == true)
 		{
 			gun.active = false;
 		}
