@@ -16,7 +16,6 @@ public class GUI_GameOver : MonoBehaviour {
 	
 	public virtual void Awake()
 {
-	var condition  = true;
 	reklama.active = false;
 	gameOver = false;	
 	guiTexture.texture = gameOverTexture;
@@ -32,16 +31,15 @@ public class GUI_GameOver : MonoBehaviour {
 		guiTexture.pixelInset = new Rect(0 , 0, 400, 200);
 	
 	// In sim levels the static crash flag is cleared here, since statics survive a level load.
-	if(GUI_rotor.simLevel == condition)
+	if(GUI_rotor.simLevel == true)
 		helicopter_script.crashedHelicopter = false;
 }
 
 public virtual void Update()
  {
-	var condition  = true;
 	var maus0  = 0;
 	
-	if(helicopter_script.crashedHelicopter == condition){
+	if(helicopter_script.crashedHelicopter == true){
 	
 		// While the image is still hidden this starts another Delay every frame, so several
 		// coroutines may run until the first enables it.

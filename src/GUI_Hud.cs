@@ -23,20 +23,19 @@ public class GUI_Hud : MonoBehaviour {
 
 public virtual void Update(){
 	
-	var condition			       = true;
 	var maus0                      = 0;
 	
 		// Shown only in the cockpit with the map closed, and hidden after a crash or game over.
-		if(Flir_script.inCockpit == condition && Map_script.showMap == false)
+		if(Flir_script.inCockpit == true && Map_script.showMap == false)
 		if(helicopter_script.crashedHelicopter == false && GUI_GameOver.gameOver == false)
 		{
 		guiTexture.enabled		   = true;
-		if(greenHud == condition) 
+		if(greenHud == true) 
 		guiTexture.texture		   = hud;
 		
 		if(Input.GetMouseButtonDown(maus0) && guiTexture.HitTest(Input.mousePosition))
 		{	fingerOnHud				=	 true;
-			if(greenHud == condition) {
+			if(greenHud == true) {
 				guiTexture.texture	= hudRed;
 				greenHud 			= false;
 			}
@@ -59,9 +58,8 @@ public virtual void Update(){
 /// Toggles the colour after a quarter second; Update here never starts it.
 /// </summary>
 public virtual IEnumerator Delay () {
-	var condition		   		   = true;
 	yield return new WaitForSeconds (0.25f);
-	if(greenHud == condition){
+	if(greenHud == true){
 		guiTexture.texture = hudRed;
 		greenHud = false;
 	}

@@ -23,11 +23,10 @@ public virtual void Awake (){
 
 public virtual void Update(){
 			
-	var condition 			           = true;
 	
 	// During the tutorial each frame starts a new seven-second Delay, so the first timer to finish
 	// hides the note.
-	if(Tutorial.tutorialOn == condition){
+	if(Tutorial.tutorialOn == true){
 		if(GUI_pause_note.guiPauseNotePaused == false &&
 		Pause_script.pauseValue == false){
 			guiTexture.enabled		   = true;
@@ -38,7 +37,7 @@ public virtual void Update(){
 	else
 		guiTexture.enabled			   = false;
 	// Once a Delay has finished, this keeps the note hidden even while the tutorial is on.
-	if(calibrateNoteCancel == condition)
+	if(calibrateNoteCancel == true)
 		guiTexture.enabled			   = false;
 		}
 		

@@ -21,16 +21,15 @@ public class Hellfire_destroy : MonoBehaviour
 
     public IEnumerator Check()
 	{
-		var t=true;
 		yield return new WaitForSeconds(0.25f);
-		if(Fuel.refuel == t && Create_missile.helfire_number == 8)
+		if(Fuel.refuel == true && Create_missile.helfire_number == 8)
 		{
 		   renderer.enabled = true;
 		   all_hellfires_refill = true;
 		}
 		// Needs the shared refill flag, so the icon only hides after a refill or after Awake has
 		// set the flag.
-		if(all_hellfires_refill == t && Create_missile.justFired == t && Create_missile.helfire_number == 7)
+		if(all_hellfires_refill == true && Create_missile.justFired == true && Create_missile.helfire_number == 7)
 		{
 		    renderer.enabled = false ;
 		}

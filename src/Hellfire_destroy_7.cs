@@ -14,15 +14,14 @@ public class Hellfire_destroy_7 : MonoBehaviour
 
     public IEnumerator Check()
 	{
-		var t=true;
 		yield return new WaitForSeconds(0.25f);
-		if(Fuel.refuel == t && Create_missile.helfire_number == 8)
+		if(Fuel.refuel == true && Create_missile.helfire_number == 8)
 		{
 		   renderer.enabled = true;
 		   Hellfire_destroy.all_hellfires_refill = true;
 		}
 		// At a count of 0 the next block hides the icon anyway, whatever the flags.
-		if(Hellfire_destroy.all_hellfires_refill == t && Create_missile.justFired == t && Create_missile.helfire_number == 0)
+		if(Hellfire_destroy.all_hellfires_refill == true && Create_missile.justFired == true && Create_missile.helfire_number == 0)
 		{
 		    renderer.enabled = false ;
 		}

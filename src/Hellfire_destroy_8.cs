@@ -14,15 +14,14 @@ public class Hellfire_destroy_8 : MonoBehaviour
 
     public IEnumerator Check()
 	{
-		var t=true;
 		yield return new WaitForSeconds(0.25f);
-		if(Fuel.refuel == t && Create_missile.helfire_number == 16)
+		if(Fuel.refuel == true && Create_missile.helfire_number == 16)
 		{
 		   renderer.enabled = true;
 		   Hellfire_destroy.all_hellfires_refill = true;
 		}
 		// Hides only while the shared refill flag is set, and a count of 0 clears it.
-		if(Hellfire_destroy.all_hellfires_refill == t && Create_missile.justFired == t && Create_missile.helfire_number == 7)
+		if(Hellfire_destroy.all_hellfires_refill == true && Create_missile.justFired == true && Create_missile.helfire_number == 7)
 		{
 		    renderer.enabled = false;
 		}

@@ -63,7 +63,6 @@ public class Homing : MonoBehaviour {
 	
 	public void Update()
 	{
-		var t=true;
 		// Moves only while targets exist and one is selected; until then the missile stays where
 		// it was spawned.
 		if(target_helfires.mytargets.Length > 0)
@@ -97,7 +96,7 @@ public class Homing : MonoBehaviour {
 		    // At exactly 500 or 400 units two bands both match, and their pushes add up.
 		    if(distHelfTarget <= 500 && distHelfTarget >= 400)
 		    {  
-			    if(closeOk == t)
+			    if(closeOk == true)
 			    {
 			     StartCoroutine(LaunchForward());
 			     transform.position = transform.position + transform.forward * Speed /3 * Time.deltaTime;
@@ -108,7 +107,7 @@ public class Homing : MonoBehaviour {
 		    }
 		    if(distHelfTarget <= 400 && distHelfTarget >= 200)
 		    {  
-			    if(closeOk == t)
+			    if(closeOk == true)
 			    {
 			     StartCoroutine(LaunchForward());
 			     transform.position = transform.position + transform.forward * Speed /3 * Time.deltaTime;
@@ -119,7 +118,7 @@ public class Homing : MonoBehaviour {
 		
 		    // Sits inside the target-count check, so with no targets the collider is never
 		    // switched to solid.
-		    if(Create_missile.justFired == t) StartCoroutine(HelfireFly());
+		    if(Create_missile.justFired == true) StartCoroutine(HelfireFly());
 		    
 		}
 	}

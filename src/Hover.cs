@@ -31,7 +31,6 @@ public class Hover : MonoBehaviour
 	
 	public void Update()
 	{
-  	var t=true;
 	if(Flir_script.inFlir==false)
 	{
 	 guiTexture.enabled = true;
@@ -63,7 +62,7 @@ public class Hover : MonoBehaviour
 		
 	 // On is refused below 0.35 rotor speed and forced off below 0.45. This gap stops on and off
 	 // flicker near one threshold.
-	 if(helicopter_script.rotor_Velocity < 0.45f || helicopter_script.crashedHelicopter == t)
+	 if(helicopter_script.rotor_Velocity < 0.45f || helicopter_script.crashedHelicopter == true)
 	 hoverIsOn = false ;
 	}
 	else

@@ -16,10 +16,9 @@ public class Hover_note : MonoBehaviour
 	}
 	public void Update()
 	{
-    var t=true;
 	if(Dashboard_Gauges_Script.groundHit.distance > 1)
 	{ 
-     if(Tutorial.tutorialOn == t)
+     if(Tutorial.tutorialOn == true)
 	  {
 	    if(Hover.hoverIsOn == false)
 		{
