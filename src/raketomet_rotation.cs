@@ -39,14 +39,12 @@ public class raketomet_rotation : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on;
-        on = true;
         Quaternion rotation;
         rotation = new Quaternion();
         // Stays null when the helicopter has crashed or no Player exists. That clears
         // rocket_target and stops turning and firing.
         GameObject closest = default(GameObject);
-        if (rocket_radius.inRadius == on)
+        if (rocket_radius.inRadius == true)
         {
             if (!helicopter_script.crashedHelicopter)
             {
@@ -83,9 +81,7 @@ public class raketomet_rotation : MonoBehaviour
 
     public virtual IEnumerator Delay()
     {
-        bool on;
-        on = true;
-        if (fired == on)
+        if (fired == true)
         {
             // Re-arms the launcher and clears the incoming-missile flag 30 seconds after a shot.
             yield return new WaitForSeconds(30);
@@ -97,9 +93,7 @@ public class raketomet_rotation : MonoBehaviour
 
     public virtual void Shoot()
     {
-        bool off;
-        off = false;
-        if (fired == off)
+        if (fired == false)
         {
             Instantiate(rocketPrefab, transform.Find("spawnPoint").transform.position, transform.Find("spawnPoint").transform.rotation);
             incoming_missile.showNote = true;

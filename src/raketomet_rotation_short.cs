@@ -35,9 +35,7 @@ public class raketomet_rotation_short : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on;
-        on = true;
-        if (rocket_radius_short.inRadius == on)
+        if (rocket_radius_short.inRadius == true)
         {
             if (rocket_target)
             {
@@ -50,9 +48,7 @@ public class raketomet_rotation_short : MonoBehaviour
 
     public virtual IEnumerator Delay()
     {
-        bool on;
-        on = true;
-        if (fired == on)
+        if (fired == true)
         {
             // Re-arms 30 seconds after a shot. fired is shared by every instance of this class.
             yield return new WaitForSeconds(30);
@@ -63,9 +59,7 @@ public class raketomet_rotation_short : MonoBehaviour
 
     public virtual void Shoot()
     {
-        bool off;
-        off = false;
-        if (fired == off)
+        if (fired == false)
         {
             Instantiate(rocketPrefab, transform.Find("spawnPoint_short").transform.position, transform.Find("spawnPoint_short").transform.rotation);
             incoming_missile.showNote = true;

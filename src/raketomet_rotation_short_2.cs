@@ -35,9 +35,7 @@ public class raketomet_rotation_short_2 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on;
-        on = true;
-        if (rocket_radius_short_2.inRadius == on)
+        if (rocket_radius_short_2.inRadius == true)
         {
             if (rocket_target)
             {
@@ -50,9 +48,7 @@ public class raketomet_rotation_short_2 : MonoBehaviour
 
     public virtual IEnumerator Delay()
     {
-        bool on;
-        on = true;
-        if (fired == on)
+        if (fired == true)
         {
             // Re-arms and clears the incoming-missile flag 30 seconds after a shot. fired is
             // shared by every instance.
@@ -65,9 +61,7 @@ public class raketomet_rotation_short_2 : MonoBehaviour
 
     public virtual void Shoot()
     {
-        bool off;
-        off = false;
-        if (fired == off)
+        if (fired == false)
         {
             Instantiate(rocketPrefab, transform.Find("spawnPoint_short_2").transform.position, transform.Find("spawnPoint_short_2").transform.rotation);
             incoming_missile.showNote = true;
