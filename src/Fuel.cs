@@ -96,10 +96,8 @@ public class Fuel : MonoBehaviour {
 					timeLeft -= 3;
 			}
 			else {
-				int timeLeftTemp;
 				// timeLeft only changes by whole numbers, so this adds one: 150 becomes 151.
-				timeLeftTemp = (int)(timeLeft+1);
-				timeLeft = timeLeftTemp;
+				timeLeft = (int)(timeLeft+1);
 			}		
 		}
 		

@@ -26,39 +26,32 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 		float height = guiTexture.pixelInset.height;
 		if (Screen.width > 2000)
 		{
-			float num = width * 2.0f;
-			Rect pixelInset = guiTexture.pixelInset;
-			pixelInset.width = num;
-			guiTexture.pixelInset = pixelInset;
-			float num2 = height * 2.0f;
-			Rect pixelInset2 = guiTexture.pixelInset;
-			pixelInset2.height = num2;
-			guiTexture.pixelInset = pixelInset2;
+			Rect insetWidth = guiTexture.pixelInset;
+			insetWidth.width = width * 2.0f;
+			guiTexture.pixelInset = insetWidth;
+			Rect insetHeight = guiTexture.pixelInset;
+			insetHeight.height = height * 2.0f;
+			guiTexture.pixelInset = insetHeight;
 		}
 		if (Screen.width == 1136)
 		{
-			float num3 = width * 1.0f;
-			Rect pixelInset3 = guiTexture.pixelInset;
-			pixelInset3.width = num3;
-			guiTexture.pixelInset = pixelInset3;
-			float num4 = height * 1.0f;
-			Rect pixelInset4 = guiTexture.pixelInset;
-			pixelInset4.height = num4;
-			guiTexture.pixelInset = pixelInset4;
-			float num5 = 0.15f;
-			Vector3 position = transform.position;
-			position.x = num5;
-			transform.position = position;
-			float num6 = 0.05f;
-			Vector3 position2 = transform.position;
-			position2.y = num6;
-			transform.position = position2;
+			Rect insetWidth = guiTexture.pixelInset;
+			insetWidth.width = width * 1.0f;
+			guiTexture.pixelInset = insetWidth;
+			Rect insetHeight = guiTexture.pixelInset;
+			insetHeight.height = height * 1.0f;
+			guiTexture.pixelInset = insetHeight;
+			Vector3 xPosition = transform.position;
+			xPosition.x = 0.15f;
+			transform.position = xPosition;
+			Vector3 yPosition = transform.position;
+			yPosition.y = 0.05f;
+			transform.position = yPosition;
 		}
 		guiTexture.texture = tex;
 		// Starts transparent so nothing shows before the refuel note is gone.
-		float num7 = 0;
 		Color color = guiTexture.color;
-		color.a = num7;
+		color.a = 0;
 		guiTexture.color = color;
 	}
 
@@ -109,9 +102,9 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 		float t = 0;
 		while (t < 1f)
 		{
-			float lhs = Mathf.Lerp(startLevel, endLevel, t);
+			float alpha = Mathf.Lerp(startLevel, endLevel, t);
 			Color color = guiTexture.color;
-			color.a = lhs;
+			color.a = alpha;
 			guiTexture.color = color;
 			yield return null;
 			t += Time.deltaTime * speed;

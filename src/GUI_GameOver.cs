@@ -37,7 +37,6 @@ public class GUI_GameOver : MonoBehaviour {
 
 public virtual void Update()
  {
-	var maus0  = 0;
 	
 	if(helicopter_script.crashedHelicopter == true){
 	
@@ -46,7 +45,7 @@ public virtual void Update()
 		if(guiTexture.enabled == false)
 			StartCoroutine(Delay());
 		
-		if(Input.GetMouseButtonDown(maus0) && guiTexture.HitTest(Input.mousePosition))
+		if(Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 		{	
 			reklama.active = true;
 			// Must be set before LoadLevel so the next scene knows which level to return to.

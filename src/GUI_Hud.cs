@@ -23,7 +23,6 @@ public class GUI_Hud : MonoBehaviour {
 
 public virtual void Update(){
 	
-	var maus0                      = 0;
 	
 		// Shown only in the cockpit with the map closed, and hidden after a crash or game over.
 		if(Flir_script.inCockpit == true && Map_script.showMap == false)
@@ -33,7 +32,7 @@ public virtual void Update(){
 		if(greenHud == true) 
 		guiTexture.texture		   = hud;
 		
-		if(Input.GetMouseButtonDown(maus0) && guiTexture.HitTest(Input.mousePosition))
+		if(Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 		{	fingerOnHud				=	 true;
 			if(greenHud == true) {
 				guiTexture.texture	= hudRed;

@@ -5,10 +5,6 @@ public class GUI_OtherSims_background : MonoBehaviour {
 	public Texture2D tex;
 	
 	public virtual void Start () {
-		float x;
-		float y;
-		x		   = guiTexture.pixelInset.width;
-		y		   = guiTexture.pixelInset.height;		
 		
 		#if UNITY_IPHONE
 	

@@ -8,10 +8,6 @@ public class GUI_OtherSims_briefing : MonoBehaviour {
 	public Texture2D tex;
 	
 	public virtual void Start () {
-		float x;
-		float y;
-		x = guiTexture.pixelInset.width;
-		y = guiTexture.pixelInset.height;
 		guiTexture.texture = tex;
 		guiTexture.enabled =false;
 		

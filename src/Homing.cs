@@ -39,12 +39,11 @@ public class Homing : MonoBehaviour {
 	/// </summary>
 	public IEnumerator LaunchUp()
 	{
-		float hellfirePos = Vector3.Distance(transform.position, target.transform.position);
-		float myPos = Vector3.Distance(player.transform.position, target.transform.position);
+		float distMeTarget = Vector3.Distance(player.transform.position, target.transform.position);
 		
 		// Beyond 400 units from the helicopter the missile arcs upward after a half-second delay.
 		// Closer in, it runs level.
-		if(myPos > 400)
+		if(distMeTarget > 400)
 		{
 		    // Set before the wait, so the 200 to 500 bands in Update see it in the same frame.
 		    closeOk = true;

@@ -287,8 +287,8 @@ public class Mission_complete : MonoBehaviour
             Color guiTextureColor = guiTexture.color;
             // A GUITexture colour is a struct, so alpha is set on a copy and the copy is written
             // back.
-            float num = guiTextureColor.a = alpha;
-            Color color = guiTexture.color = guiTextureColor;
+            guiTextureColor.a = alpha;
+            guiTexture.color = guiTextureColor;
             yield return null;
             t += Time.deltaTime * speed;
         }

@@ -116,8 +116,8 @@ public class Mission_failed : MonoBehaviour
         {
             float alpha = Mathf.Lerp(startLevel, endLevel, t);
             Color guiTextureColor = guiTexture.color;
-            float num = guiTextureColor.a = alpha;
-            Color color = guiTexture.color = guiTextureColor;
+            guiTextureColor.a = alpha;
+            guiTexture.color = guiTextureColor;
             yield return null;
             t += Time.deltaTime * speed;
         }

@@ -144,12 +144,10 @@ public class MouseLook : MonoBehaviour
             MouseLook.calibrateFlir = false;
         }
         this.transform.localRotation = this.originalRotation * this.xQuaternion * this.yQuaternion;
-        Vector3 acceleration;
         Quaternion xRotLook = default(Quaternion);
         Quaternion yRotLook = default(Quaternion);
         if (Flir_script.inFlir == true)
         {
-            acceleration = Input.acceleration;
             if (!Pause_script.pauseValue)
             {
                 if (MouseLook.calibrateFlir == true)

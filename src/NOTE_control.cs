@@ -57,9 +57,8 @@ public static bool controls_gone = false;
 		
 		this.guiTexture.texture = tex;
 	// Starts fully transparent so the hint appears only through Fade.
-	float newAlpha = 0;
 	Color c = guiTexture.color;
-	c.a = newAlpha;
+	c.a = 0;
 	guiTexture.color = c;
 	controls_gone = false;
 	}

@@ -53,9 +53,8 @@ public static bool hover_gone = false;
 		}
 		
 		this.guiTexture.texture = tex;
-	float newAlpha = 0;
 	Color c = guiTexture.color;
-	c.a = newAlpha;
+	c.a = 0;
 	guiTexture.color = c;
 	// Static, so it is reset as each new hint starts.
 	hover_gone = false;

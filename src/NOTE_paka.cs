@@ -53,9 +53,8 @@ bool show;
 		}
 		
 		this.guiTexture.texture = tex;
-	float newAlpha = 0;
 	Color c = guiTexture.color;
-	c.a = newAlpha;
+	c.a = 0;
 	guiTexture.color = c;
 	}
 	

@@ -57,9 +57,8 @@ bool delayed;
 		
 		this.guiTexture.texture = tex;
 		
-	float newAlpha = 0;
 	Color c = guiTexture.color;
-	c.a = newAlpha;
+	c.a = 0;
 	guiTexture.color = c;
 	}
 	

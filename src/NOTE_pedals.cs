@@ -85,9 +85,9 @@ public IEnumerator  Fade (float startLevel, float endLevel, float duration){
 		float speed = 0.7f / duration;
 		float t = 0.0f;
 		while (t < 1.0f) {
-			float i = Mathf.Lerp(startLevel, endLevel, t);
+			float alpha = Mathf.Lerp(startLevel, endLevel, t);
 			Color newColour = guiTexture.color;
-			newColour.a = i;
+			newColour.a = alpha;
 			guiTexture.color = newColour;
 			yield return null;
 			t += Time.deltaTime * speed;

@@ -56,10 +56,8 @@ public class NOTE_refuel : MonoBehaviour {
 		
 		guiTexture.texture = tex;
 		// Start fully transparent so that only Fade makes the hint visible.
-		float alpha = 0;
-		alpha = 0;
 			Color col = guiTexture.color;
-			col.a = alpha;
+			col.a = 0;
 			guiTexture.color = col;
 
 	}

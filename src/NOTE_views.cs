@@ -50,10 +50,8 @@ public class NOTE_views : MonoBehaviour {
 		}
 		
 		guiTexture.texture = tex;
-		float alpha = 0;
-		alpha = 0;
 			Color col = guiTexture.color;
-			col.a = alpha;
+			col.a = 0;
 			guiTexture.color = col;
 		// NOTE_refuel.Awake also clears this flag. It is set again only when FLIR is entered.
 		views_gone = false;
@@ -80,9 +78,9 @@ public class NOTE_views : MonoBehaviour {
 	public IEnumerator Fade (float startLevel, float endLevel, float duration) {
 		float speed = 1.0f / duration;
 		for (float t = 0.0f; t<1.0; t += Time.deltaTime * speed ) {
-				float a = Mathf.Lerp(startLevel, endLevel, t );
+				float alpha = Mathf.Lerp(startLevel, endLevel, t );
 				Color col = guiTexture.color;
-				col.a = a;
+				col.a = alpha;
 				guiTexture.color = col;
 			yield return null;
 		}

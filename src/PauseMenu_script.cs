@@ -10,22 +10,18 @@ public bool pauseValue;
 public virtual void  Start (){
 	pauseValue = false;
 	// pixelInset is a struct, so each change is made on a copy and assigned back.
-	float myX = -Screen.width/2;
-	Rect x = guiTexture.pixelInset;
-	x.x = myX;
-	guiTexture.pixelInset = x;
-	var myY = -Screen.height/2;
-	var t = guiTexture.pixelInset;
-	t.y = myY;
-	guiTexture.pixelInset = t;
-	var w = Screen.width;
-	var y = Screen.height;
-	var v = guiTexture.pixelInset;
-	v.width = w;
-	guiTexture.pixelInset = v;
-	var z = guiTexture.pixelInset;
-	z.height = y;
-	guiTexture.pixelInset = z;
+	Rect insetX = guiTexture.pixelInset;
+	insetX.x = -Screen.width/2;
+	guiTexture.pixelInset = insetX;
+	var insetY = guiTexture.pixelInset;
+	insetY.y = -Screen.height/2;
+	guiTexture.pixelInset = insetY;
+	var insetWidth = guiTexture.pixelInset;
+	insetWidth.width = Screen.width;
+	guiTexture.pixelInset = insetWidth;
+	var insetHeight = guiTexture.pixelInset;
+	insetHeight.height = Screen.height;
+	guiTexture.pixelInset = insetHeight;
 }
 
 public virtual void  Awake (){

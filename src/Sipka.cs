@@ -18,18 +18,16 @@ public class Sipka : MonoBehaviour {
 		if (!Flir_script.inFlir) {
 			// Follows the target's x and z but keeps its own height.
 			transform.position = new Vector3(Target.position.x,transform.position.y,Target.position.z);
-			int zeroX = 0;
 			Quaternion rotationX = transform.rotation;
-			rotationX.x = zeroX;
+			rotationX.x = 0;
 			transform.rotation = rotationX;
 			// Copies the target's yaw between the two quaternion edits.
 			float targetYaw = Target.eulerAngles.y;
 			Vector3 angles = transform.eulerAngles;
 			angles.y = targetYaw;
 			transform.eulerAngles = angles;
-			int zeroZ = 0;
 			Quaternion rotationZ = transform.rotation;
-			rotationZ.z = zeroZ;
+			rotationZ.z = 0;
 			transform.rotation = rotationZ;
 		}
 		

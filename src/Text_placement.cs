@@ -15,45 +15,39 @@ public class Text_placement : MonoBehaviour
 		{
 			if (Screen.height == 800 || Screen.height == 768)
 			{
-				int offsetX = 5;
 				Vector3 position = ((Component)this).transform.position;
-				position.x = offsetX;
+				position.x = 5;
 				((Component)this).transform.position = position;
 			}
 			else
 			{
-				int offsetX = 10;
 				Vector3 position = ((Component)this).transform.position;
-				position.x = offsetX;
+				position.x = 10;
 				((Component)this).transform.position = position;
 			}
 		}
 		else if (Screen.width == 1920 && Screen.height == 1200)
 		{
-			int offsetX = 5;
 			Vector3 position = ((Component)this).transform.position;
-			position.x = offsetX;
+			position.x = 5;
 			((Component)this).transform.position = position;
 		}
 		else if (Screen.width == 1440 && Screen.height == 900)
 		{
-			int offsetX = 5;
 			Vector3 position = ((Component)this).transform.position;
-			position.x = offsetX;
+			position.x = 5;
 			((Component)this).transform.position = position;
 		}
 		else if (Screen.width == 2560 && Screen.height == 1600)
 		{
-			int offsetX = 5;
 			Vector3 position = ((Component)this).transform.position;
-			position.x = offsetX;
+			position.x = 5;
 			((Component)this).transform.position = position;
 		}
 		else
 		{
-			int offsetX = 10;
 			Vector3 position = ((Component)this).transform.position;
-			position.x = offsetX;
+			position.x = 10;
 			((Component)this).transform.position = position;
 		}
 	}

@@ -24,10 +24,9 @@ public class compass_cylinder : MonoBehaviour {
 				normRot %= 360;
 
 			// Cylinder yaw is heading minus 180: heading 90 gives -90.
-			float temp = normRot - 180;
-			Vector3 rescale = transform.eulerAngles;
-			rescale.y = temp;
-			transform.eulerAngles = rescale;
+			Vector3 angles = transform.eulerAngles;
+			angles.y = normRot - 180;
+			transform.eulerAngles = angles;
 
 			compassCam.active = true;
 			renderer.enabled = true;
@@ -38,10 +37,9 @@ public class compass_cylinder : MonoBehaviour {
 			if(!(normRot <= 360))
 				normRot %= 360;
 
-			float tempFlir = normRot - 180;
-			Vector3 rescaleFlir = transform.eulerAngles;
-			rescaleFlir.y = tempFlir;
-			transform.eulerAngles = rescaleFlir;
+			Vector3 anglesFlir = transform.eulerAngles;
+			anglesFlir.y = normRot - 180;
+			transform.eulerAngles = anglesFlir;
 
 			compassCam.active = true;
 			renderer.enabled = true;

@@ -10,70 +10,58 @@ public class cross_active : MonoBehaviour {
 		guiTexture.enabled = false;
 		// Low-res: 64×64 box at (-32,-27).
 		if (Resolution_script.lowRes == true) {
-			var setX = -32;
 			// pixelInset hands back a struct copy, so each change is written back.
 			Rect rectX = guiTexture.pixelInset;
-			rectX.x = setX;
+			rectX.x = -32;
 			guiTexture.pixelInset = rectX;
 
-			var setY = -27;
 			Rect rectY = guiTexture.pixelInset;
-			rectY.y = setY;
+			rectY.y = -27;
 			guiTexture.pixelInset = rectY;
 
-			var setW = 64;
 			Rect rectW = guiTexture.pixelInset;
-			rectW.width = setW;
+			rectW.width = 64;
 			guiTexture.pixelInset = rectW;
 
-			var setH = 64;
 			Rect rectH = guiTexture.pixelInset;
-			rectH.height = setH;
+			rectH.height = 64;
 			guiTexture.pixelInset = rectH;
 		} else {
 			// These devices and 960-wide screens get the doubled 128×128 box at (-64,-54).
 			if (iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960) {
-				var setX1 = -64;
 				Rect rectX1 = guiTexture.pixelInset;
-				rectX1.x = setX1;
+				rectX1.x = -64;
 				guiTexture.pixelInset = rectX1;
 
-				var setY1 = -54;
 				Rect rectY1 = guiTexture.pixelInset;
-				rectY1.y = setY1;
+				rectY1.y = -54;
 				guiTexture.pixelInset = rectY1;
 
-				var setW1 = 128;
 				Rect rectW1 = guiTexture.pixelInset;
-				rectW1.width = setW1;
+				rectW1.width = 128;
 				guiTexture.pixelInset = rectW1;
 
-				var setH1 = 128;
 				Rect rectH1 = guiTexture.pixelInset;
-				rectH1.height = setH1;
+				rectH1.height = 128;
 				guiTexture.pixelInset = rectH1;
 			}
 			// iPhone5, unknown generations and 1136-wide screens get the same box; any other
 			// screen keeps its inspector inset.
 			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || iPhoneSettings.generation == iPhoneGeneration.iPhoneUnknown || Screen.width == 1136) {
-				var setX2 = -64;
 				Rect rectX2 = guiTexture.pixelInset;
-				rectX2.x = setX2;
+				rectX2.x = -64;
 				guiTexture.pixelInset = rectX2;
 
-				var setY2 = -54;
 				Rect rectY2 = guiTexture.pixelInset;
-				rectY2.y = setY2;
+				rectY2.y = -54;
 				guiTexture.pixelInset = rectY2;
 
-				var setW2 = 128;
 				Rect rectW2 = guiTexture.pixelInset;
-				rectW2.width = setW2;
+				rectW2.width = 128;
 				guiTexture.pixelInset = rectW2;
 
-				var setH2 = 128;
 				Rect rectH2 = guiTexture.pixelInset;
-				rectH2.height = setH2;
+				rectH2.height = 128;
 				guiTexture.pixelInset = rectH2;
 			}
 		}

@@ -25,10 +25,9 @@ public class fpm : MonoBehaviour {
 				// Copies the helicopter's roll onto the marker; zero roll leaves the previous
 				// angle.
 				if (player.transform.eulerAngles.z != 0) {
-					float temp = player.transform.eulerAngles.z * 1;
-					Vector3 rescale = transform.eulerAngles;
-					rescale.z = temp;
-					transform.eulerAngles = rescale;
+					Vector3 angles = transform.eulerAngles;
+					angles.z = player.transform.eulerAngles.z;
+					transform.eulerAngles = angles;
 				}
 			} else {
 				renderer.enabled = false;

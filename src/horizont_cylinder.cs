@@ -42,9 +42,8 @@ public class horizont_cylinder : MonoBehaviour
 				// range.
 				if (normRot > 360) normRot = normRot % 360;
 
-				var rot = -normRot;
 				Vector3 anglesX = transform.eulerAngles;
-				anglesX.x = rot;
+				anglesX.x = -normRot;
 				transform.eulerAngles = anglesX;
 
 				// Roll is followed only for the non-ka50 cockpit; the ka50 branch applies pitch
@@ -53,9 +52,8 @@ public class horizont_cylinder : MonoBehaviour
 
 				if (normRotZ > 360) normRotZ = normRotZ % 360;
 
-				var rotz = -normRotZ;
 				Vector3 anglesZ = transform.eulerAngles;
-				anglesZ.z = rotz;
+				anglesZ.z = -normRotZ;
 				transform.eulerAngles = anglesZ;
 
 				compassCam.active = true;
@@ -70,9 +68,8 @@ public class horizont_cylinder : MonoBehaviour
 
 				if (normRot > 360) normRot = normRot % 360;
 
-				var rot = -normRot;
 				Vector3 anglesX = transform.eulerAngles;
-				anglesX.x = rot;
+				anglesX.x = -normRot;
 				transform.eulerAngles = anglesX;
 
 

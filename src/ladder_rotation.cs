@@ -19,8 +19,7 @@ public partial class ladder_rotation : MonoBehaviour
         {
             // Counter-rotates by the player's roll to keep the ladder level in cockpit view, e.g.
             // a roll of 20 gives -20.
-            object value = -player.transform.eulerAngles.z;
-            transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, (float)value);
+            transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, -player.transform.eulerAngles.z);
         }
     }
 }

@@ -21,54 +21,46 @@ public partial class missions_btn : MonoBehaviour
         // Above 2000 px wide, the inset doubles, e.g. 100x50 becomes 200x100.
         if (Screen.width > 2000)
         {
-            var newW = w * 2;
-            Rect temp = guiTexture.pixelInset;
-            temp.width = newW;
-            guiTexture.pixelInset = temp;
+            Rect insetWidth = guiTexture.pixelInset;
+            insetWidth.width = w * 2;
+            guiTexture.pixelInset = insetWidth;
 
-            var newH = h * 2;
-            Rect temp1 = guiTexture.pixelInset;
-            temp1.height = newH;
-            guiTexture.pixelInset = temp1;
+            Rect insetHeight = guiTexture.pixelInset;
+            insetHeight.height = h * 2;
+            guiTexture.pixelInset = insetHeight;
         }
 
         // At 1136 or 960 wide, the inset shrinks to 95%, e.g. 100 becomes 95. The button moves to
         // viewport y 0.37.
         if (Screen.width == 1136)
         {
-            var newW = w * 0.95f;
-            Rect temp = guiTexture.pixelInset;
-            temp.width = newW;
-            guiTexture.pixelInset = temp;
+            Rect insetWidth = guiTexture.pixelInset;
+            insetWidth.width = w * 0.95f;
+            guiTexture.pixelInset = insetWidth;
 
-            var newH = h * 0.95f;
-            Rect temp1 = guiTexture.pixelInset;
-            temp1.height = newH;
-            guiTexture.pixelInset = temp1;
+            Rect insetHeight = guiTexture.pixelInset;
+            insetHeight.height = h * 0.95f;
+            guiTexture.pixelInset = insetHeight;
 
-            var newY = 0.37f;
-            Vector3 temp2 = transform.position;
-            temp2.y = newY;
-            transform.position = temp2;
+            Vector3 yPosition = transform.position;
+            yPosition.y = 0.37f;
+            transform.position = yPosition;
 
         }
 
         if (Screen.width == 960)
         {
-            var newW = w * 0.95f;
-            Rect temp = guiTexture.pixelInset;
-            temp.width = newW;
-            guiTexture.pixelInset = temp;
+            Rect insetWidth = guiTexture.pixelInset;
+            insetWidth.width = w * 0.95f;
+            guiTexture.pixelInset = insetWidth;
 
-            var newH = h * 0.95f;
-            Rect temp1 = guiTexture.pixelInset;
-            temp1.height = newH;
-            guiTexture.pixelInset = temp1;
+            Rect insetHeight = guiTexture.pixelInset;
+            insetHeight.height = h * 0.95f;
+            guiTexture.pixelInset = insetHeight;
 
-            var newY = 0.37f;
-            Vector3 temp2 = transform.position;
-            temp2.y = newY;
-            transform.position = temp2;
+            Vector3 yPosition = transform.position;
+            yPosition.y = 0.37f;
+            transform.position = yPosition;
         }
         
     }

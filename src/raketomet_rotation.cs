@@ -40,10 +40,9 @@ public class raketomet_rotation : MonoBehaviour
     public virtual void Update()
     {
         Quaternion rotation;
-        rotation = new Quaternion();
         // Stays null when the helicopter has crashed or no Player exists. That clears
         // rocket_target and stops turning and firing.
-        GameObject closest = default(GameObject);
+        GameObject closest = null;
         if (rocket_radius.inRadius == true)
         {
             if (!helicopter_script.crashedHelicopter)
@@ -52,12 +51,10 @@ public class raketomet_rotation : MonoBehaviour
                 if (mytargets.Length > 0)
                 {
                     closest = mytargets[0];
-                    float closestDistance;
-                    closestDistance = Vector3.Distance(transform.position, mytargets[0].transform.position);
+                    float closestDistance = Vector3.Distance(transform.position, mytargets[0].transform.position);
                     for (int i = 0; i < mytargets.Length; i++)
                     {
-                        float distance;
-                        distance = Vector3.Distance(transform.position, mytargets[i].transform.position);
+                        float distance = Vector3.Distance(transform.position, mytargets[i].transform.position);
                         // Strict less-than, so on a tie the earlier array entry stays the target.
                         if (!(distance >= closestDistance))
                         {

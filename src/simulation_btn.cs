@@ -12,14 +12,6 @@ public class simulation_btn : MonoBehaviour
 	
     public virtual void Start()
     {
-        float width;
-        width = 0;
-        float height;
-        height = 0;
-		
-		width = guiTexture.pixelInset.width;
-		height = guiTexture.pixelInset.height;
-		
 		// Only exact widths resize the button. Other widths keep the inset set in the scene.
 		if(Screen.width == 1920)
 		{
