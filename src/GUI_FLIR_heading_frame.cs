@@ -12,7 +12,7 @@ public class GUI_FLIR_heading_frame : MonoBehaviour
 	{
 		// Tested first, so wide screens and these iPads get the large frame, exactly double the
 		// iPad 2 values (width 400 against 200).
-		if ((float)Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen)
+		if (Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen)
 		{
 			// An x of minus half the width centres the frame on its anchor: -200 with width 400.
 			// pixelInset returns a Rect copy, so each changed field must be assigned back.
@@ -44,7 +44,7 @@ public class GUI_FLIR_heading_frame : MonoBehaviour
 			insetHeight.height = 70;
 			guiTexture.pixelInset = insetHeight;
 		}
-		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || (float)Screen.width == 1136.0f)
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136)
 		{
 			Rect insetX = guiTexture.pixelInset;
 			insetX.x = -100;
@@ -59,7 +59,7 @@ public class GUI_FLIR_heading_frame : MonoBehaviour
 			insetHeight.height = 70;
 			guiTexture.pixelInset = insetHeight;
 		}
-		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || (float)Screen.width == 960.0f)
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960)
 		{
 			Rect insetX = guiTexture.pixelInset;
 			insetX.x = -100;

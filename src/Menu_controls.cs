@@ -61,7 +61,7 @@ public class Menu_controls : UnityEngine.MonoBehaviour
         // Coming back to the menu from a paused game would otherwise leave the pause flag set and
         // time frozen, so both are cleared here.
         Pause_script.pauseValue = false;
-        UnityEngine.Time.timeScale = (float)1;
+        UnityEngine.Time.timeScale = 1;
         // Stays hidden until Update picks a scene, so the menu itself is not covered.
         this.guiTexture.enabled = false;
         stopMusic = false;
@@ -556,7 +556,7 @@ public class Menu_controls : UnityEngine.MonoBehaviour
     {
         if (simulation_btn.flySimulation == true) {
             // With timeScale set to 1 in Start, this is half a second of real time.
-            yield return new UnityEngine.WaitForSeconds((float)0.5f);
+            yield return new UnityEngine.WaitForSeconds(0.5f);
             this.guiTexture.enabled = true;
             this.guiTexture.texture = this.loadingScreen;
             yield return null;
@@ -568,7 +568,7 @@ public class Menu_controls : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator LoadScene()
     {
-        yield return new UnityEngine.WaitForSeconds((float)3);
+        yield return new UnityEngine.WaitForSeconds(3);
         yield return null;
     }
 }

@@ -257,7 +257,7 @@ public class Mission_complete : MonoBehaviour
     /// </summary>
     public IEnumerator Delay()
     {
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         audio.Play();
         guiTexture.enabled = true;
         guiTexture.texture = guiComplete;
@@ -266,7 +266,7 @@ public class Mission_complete : MonoBehaviour
         // the 7-second wait only starts after the fade ends.
         yield return StartCoroutine_Auto(Fade(1f, 0f, 2f));
         yield return null;
-        yield return new WaitForSeconds((float)7);
+        yield return new WaitForSeconds(7);
         guiTexture.enabled = false;
         showGUI = false;
         // The mission number written earlier is replaced by 0 once the overlay closes, unless the

@@ -65,7 +65,7 @@ public class Mission_failed : MonoBehaviour
             {
                 // UnityEngine.Object comparison is used so a destroyed target counts as null, not
                 // only an unassigned one.
-                if ((UnityEngine.Object)this.target == (UnityEngine.Object)null)
+                if (this.target == null)
                 {
                     Mission_failed.missionFailed = true;
                     this.StartCoroutine_Auto(Delay());
@@ -73,7 +73,7 @@ public class Mission_failed : MonoBehaviour
             }
             if (target_waypoint.missionNr == 4)
             {
-                if ((UnityEngine.Object)this.target == (UnityEngine.Object)null)
+                if (this.target == null)
                 {
                     Mission_failed.missionFailed = true;
                     this.StartCoroutine_Auto(Delay());
@@ -93,14 +93,14 @@ public class Mission_failed : MonoBehaviour
 
     public IEnumerator Delay()
     {
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         audio.Play();
         guiTexture.enabled = true;
         guiTexture.texture = GUI_missionFailed;
         showGUI = true;
         yield return StartCoroutine_Auto(Fade(1f, 0f, 2f));
         yield return null;
-        yield return new WaitForSeconds((float)7);
+        yield return new WaitForSeconds(7);
         guiTexture.enabled = false;
         showGUI = false;
         PlayerPrefs.SetInt("mission_complete", 0);

@@ -23,7 +23,7 @@ public class MouseLook : MonoBehaviour
     public static float rotationY;
     private Quaternion originalRotation;
     public Vector3 myCamPos;
-    public Vector3 restPosition = new Vector3((float)0, (float)0, -1f);
+    public Vector3 restPosition = new Vector3(0, 0, -1f);
     public Quaternion calibrationRotation;
     [System.NonSerialized]
     public static bool calibrateFlir;
@@ -184,7 +184,7 @@ public class MouseLook : MonoBehaviour
         }
         else
         {
-            if ((bool)this.rigidbody)
+            if (this.rigidbody)
             {
                 this.rigidbody.freezeRotation = true;
             }
@@ -200,7 +200,7 @@ public class MouseLook : MonoBehaviour
     public void Start()
     {
         this.myCamPos = this.transform.position;
-        if ((bool)this.rigidbody)
+        if (this.rigidbody)
         {
             this.rigidbody.freezeRotation = true;
         }

@@ -15,27 +15,27 @@ public class NOTE_calibrate : MonoBehaviour
         // scene.
         if (Screen.width == 2560)
         {
-            guiTexture.pixelInset = new Rect((float)0, (float)0, (float)600, (float)200);
+            guiTexture.pixelInset = new Rect(0, 0, 600, 200);
         }
         else if (Screen.width == 1920)
         {
-            guiTexture.pixelInset = new Rect((float)-5, (float)0, 450f, 150f);
+            guiTexture.pixelInset = new Rect(-5, 0, 450f, 150f);
         }
         else if (Screen.width == 1280)
         {
-            guiTexture.pixelInset = new Rect((float)-10, (float)0, (float)300, (float)100);
+            guiTexture.pixelInset = new Rect(-10, 0, 300, 100);
         }
         else if (Screen.width == 1440)
         {
-            guiTexture.pixelInset = new Rect((float)-15, (float)0, (float)300, (float)100);
+            guiTexture.pixelInset = new Rect(-15, 0, 300, 100);
         }
         else if (Screen.width == 1024)
         {
-            guiTexture.pixelInset = new Rect((float)-20, (float)0, (float)300, (float)100);
+            guiTexture.pixelInset = new Rect(-20, 0, 300, 100);
         }
         else if (Screen.width < 1024)
         {
-            guiTexture.pixelInset = new Rect((float)-20, (float)0, (float)300, (float)100);
+            guiTexture.pixelInset = new Rect(-20, 0, 300, 100);
         }
         guiTexture.texture = tex;
         yield return StartCoroutine_Auto(Fade(1f, 0f, 2f));
@@ -74,7 +74,7 @@ public class NOTE_calibrate : MonoBehaviour
 
     public IEnumerator Wait()
     {
-        yield return new WaitForSeconds((float)5);
+        yield return new WaitForSeconds(5);
         UnityEngine.Object.Destroy(this.gameObject);
     }
    

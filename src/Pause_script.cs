@@ -16,37 +16,37 @@ public class Pause_script : UnityEngine.MonoBehaviour
         // inset already set on the GUITexture.
         if (UnityEngine.Screen.width == 2560)
         {
-            this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)400, (float)180);
+            this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 400, 180);
         }
         else
         {
             if (UnityEngine.Screen.width == 1920)
             {
-                this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, 300f, 135f);
+                this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 300f, 135f);
             }
             else
             {
                 if (UnityEngine.Screen.width == 1280)
                 {
-                    this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)200, (float)90);
+                    this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 200, 90);
                 }
                 else
                 {
                     if (UnityEngine.Screen.width == 1440)
                     {
-                        this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)200, (float)90);
+                        this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 200, 90);
                     }
                     else
                     {
                         if (UnityEngine.Screen.width == 1024)
                         {
-                            this.guiTexture.pixelInset = new UnityEngine.Rect((float)(-20), (float)10, (float)200, (float)90);
+                            this.guiTexture.pixelInset = new UnityEngine.Rect(-20, 10, 200, 90);
                         }
                         else
                         {
                             if (UnityEngine.Screen.width < 1024)
                             {
-                                this.guiTexture.pixelInset = new UnityEngine.Rect((float)(-20), (float)15, (float)200, (float)90);
+                                this.guiTexture.pixelInset = new UnityEngine.Rect(-20, 15, 200, 90);
                             }
                         }
                     }

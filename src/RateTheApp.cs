@@ -14,25 +14,25 @@ public class RateTheApp : UnityEngine.MonoBehaviour
         // unlisted width keeps the existing inset.
         if (UnityEngine.Screen.width == 1920)
         {
-            this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, 90f, 90f);
+            this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 90f, 90f);
         }
         else
         {
             if (UnityEngine.Screen.width == 1280)
             {
-                this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)60, (float)60);
+                this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 60, 60);
             }
             else
             {
                 if (UnityEngine.Screen.width == 1440)
                 {
-                    this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)60, (float)60);
+                    this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 60, 60);
                 }
                 else
                 {
                     if (UnityEngine.Screen.width == 1024)
                     {
-                        this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)60, (float)60);
+                        this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 60, 60);
                     }
                 }
             }

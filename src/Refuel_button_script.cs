@@ -25,37 +25,37 @@ public class Refuel_button_script : UnityEngine.MonoBehaviour
         // widths and below 1024. Other widths keep the existing inset.
         if (UnityEngine.Screen.width == 2560)
         {
-            this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)128, (float)128);
+            this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 128, 128);
         }
         else
         {
             if (UnityEngine.Screen.width == 1920)
             {
-                this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, 96f, 96f);
+                this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 96f, 96f);
             }
             else
             {
                 if (UnityEngine.Screen.width == 1280)
                 {
-                    this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)64, (float)64);
+                    this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 64, 64);
                 }
                 else
                 {
                     if (UnityEngine.Screen.width == 1440)
                     {
-                        this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)64, (float)64);
+                        this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 64, 64);
                     }
                     else
                     {
                         if (UnityEngine.Screen.width == 1024)
                         {
-                            this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)64, (float)64);
+                            this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 64, 64);
                         }
                         else
                         {
                             if (UnityEngine.Screen.width < 1024)
                             {
-                                this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)64, (float)64);
+                                this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 64, 64);
                             }
                         }
                     }

@@ -41,6 +41,6 @@ public class Rescue_target_moveUp : UnityEngine.MonoBehaviour
     
     public virtual System.Collections.IEnumerator Delay()
     {
-        yield return new UnityEngine.WaitForSeconds((float)1);
+        yield return new UnityEngine.WaitForSeconds(1);
     }
 }

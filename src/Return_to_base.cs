@@ -222,14 +222,14 @@ public class Return_to_base : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator Delay()
     {
-        yield return new UnityEngine.WaitForSeconds((float)2);
+        yield return new UnityEngine.WaitForSeconds(2);
         this.audio.Play();
         this.guiTexture.enabled = true;
         // Alpha goes from 1 to 0. With speed 0.25 / 2 = 0.125 per second, the fade takes about 8
         // s, not 2.
-        yield return StartCoroutine_Auto(Fade(1f, (float)0, 2f));
+        yield return StartCoroutine_Auto(Fade(1f, 0, 2f));
         yield return null;
-        yield return new UnityEngine.WaitForSeconds((float)7);
+        yield return new UnityEngine.WaitForSeconds(7);
         this.guiTexture.enabled = false;
         // mission_complete is cleared in PlayerPrefs only when the notice is hidden.
         UnityEngine.PlayerPrefs.SetInt("mission_complete", 0);

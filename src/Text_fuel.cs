@@ -16,10 +16,10 @@ public class Text_fuel : MonoBehaviour {
 				renderer.enabled = true;
 
 				if ((HUD_color.hudColor == 1))
-					renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+					renderer.material.color = new Color(0, 1, 0, 2);
 
 				if ((HUD_color.hudColor == 2))
-					renderer.material.color = new Color(1, 0, (float)0.0F, 1);
+					renderer.material.color = new Color(1, 0, 0, 1);
 
 				if ((HUD_color.hudColor == 3))
 					renderer.material.color = Color.yellow;
@@ -35,7 +35,7 @@ public class Text_fuel : MonoBehaviour {
 		else if (Flir_script.inThird == true) {
 			// Third-person view is always green and stays shown even after a crash. Other views
 			// leave the text unchanged.
-			renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+			renderer.material.color = new Color(0, 1, 0, 2);
 			
 			gunCount = ("FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " " + "%");
 			Text.text = gunCount;

@@ -15,10 +15,10 @@ public class Text_gun : MonoBehaviour {
 				renderer.enabled = true;
 
 				if ((HUD_color.hudColor == 1))
-					renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+					renderer.material.color = new Color(0, 1, 0, 2);
 
 				if ((HUD_color.hudColor == 2))
-					renderer.material.color = new Color(1, 0, (float)0.0F, 1);
+					renderer.material.color = new Color(1, 0, 0, 1);
 
 				if ((HUD_color.hudColor == 3))
 					renderer.material.color = Color.yellow;
@@ -32,7 +32,7 @@ public class Text_gun : MonoBehaviour {
 		
 		else {
 			// Every non-cockpit view shows "Gun" in green, even after a crash.
-			renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+			renderer.material.color = new Color(0, 1, 0, 2);
 			renderer.enabled = true;
 			gunCount = ("Gun" + ": " + apache_gun.bullet_amount);
 			Text.text = gunCount;

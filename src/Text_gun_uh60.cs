@@ -11,7 +11,7 @@ public class Text_gun_uh60 : MonoBehaviour {
 		// Always green, and hidden once crashed.
 		if (!helicopter_script.crashedHelicopter) {
 			renderer.enabled = true;
-			renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+			renderer.material.color = new Color(0, 1, 0, 2);
 			gunCount = ("Gun" + ": " + uh60_gun.bullet_amount);
 			Text.text = gunCount;
 		}

@@ -42,10 +42,10 @@ public class Text_hellfire : MonoBehaviour {
 				renderer.enabled = true;
 
 				if ((HUD_color.hudColor == 1))
-					renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+					renderer.material.color = new Color(0, 1, 0, 2);
 
 				if ((HUD_color.hudColor == 2))
-					renderer.material.color = new Color(1, 0, (float)0.0F, 1);
+					renderer.material.color = new Color(1, 0, 0, 1);
 
 				if ((HUD_color.hudColor == 3))
 					renderer.material.color = Color.yellow;
@@ -66,7 +66,7 @@ public class Text_hellfire : MonoBehaviour {
 		else {
 			// Outside the cockpit it shows the mixed-case label in green on any vehicle, even
 			// after a crash.
-			renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+			renderer.material.color = new Color(0, 1, 0, 2);
 			renderer.enabled = true;
 			gunCount = (napis + ": " + Create_missile.helfire_number);
 			Text.text = gunCount;

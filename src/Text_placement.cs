@@ -15,40 +15,40 @@ public class Text_placement : MonoBehaviour
 		{
 			if (Screen.height == 800 || Screen.height == 768)
 			{
-				Vector3 position = ((Component)this).transform.position;
+				Vector3 position = transform.position;
 				position.x = 5;
-				((Component)this).transform.position = position;
+				transform.position = position;
 			}
 			else
 			{
-				Vector3 position = ((Component)this).transform.position;
+				Vector3 position = transform.position;
 				position.x = 10;
-				((Component)this).transform.position = position;
+				transform.position = position;
 			}
 		}
 		else if (Screen.width == 1920 && Screen.height == 1200)
 		{
-			Vector3 position = ((Component)this).transform.position;
+			Vector3 position = transform.position;
 			position.x = 5;
-			((Component)this).transform.position = position;
+			transform.position = position;
 		}
 		else if (Screen.width == 1440 && Screen.height == 900)
 		{
-			Vector3 position = ((Component)this).transform.position;
+			Vector3 position = transform.position;
 			position.x = 5;
-			((Component)this).transform.position = position;
+			transform.position = position;
 		}
 		else if (Screen.width == 2560 && Screen.height == 1600)
 		{
-			Vector3 position = ((Component)this).transform.position;
+			Vector3 position = transform.position;
 			position.x = 5;
-			((Component)this).transform.position = position;
+			transform.position = position;
 		}
 		else
 		{
-			Vector3 position = ((Component)this).transform.position;
+			Vector3 position = transform.position;
 			position.x = 10;
-			((Component)this).transform.position = position;
+			transform.position = position;
 		}
 	}
 }

@@ -41,19 +41,19 @@ public class Text_rockets : MonoBehaviour
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
-				((Component)this).renderer.enabled = true;
+				renderer.enabled = true;
 				// A hudColor outside 1 to 3 leaves the material color as it was.
 				if (HUD_color.hudColor == 1)
 				{
-					((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
+					renderer.material.color = new Color(0f, 1f, 0f, 2f);
 				}
 				if (HUD_color.hudColor == 2)
 				{
-					((Component)this).renderer.material.color = new Color(1f, 0f, 0f, 1f);
+					renderer.material.color = new Color(1f, 0f, 0f, 1f);
 				}
 				if (HUD_color.hudColor == 3)
 				{
-					((Component)this).renderer.material.color = Color.yellow;
+					renderer.material.color = Color.yellow;
 				}
 				if (apache == true)
 				{
@@ -69,13 +69,13 @@ public class Text_rockets : MonoBehaviour
 			}
 			else
 			{
-				((Component)this).renderer.enabled = false;
+				renderer.enabled = false;
 			}
 		}
 		else if (Flir_script.inThird == true)
 		{
-			((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
-			((Component)this).renderer.enabled = true;
+			renderer.material.color = new Color(0f, 1f, 0f, 2f);
+			renderer.enabled = true;
 			// Third-person view always uses green and the mixed-case name, so the apache shows
 			// "Hydra" here.
 			gunCount = napis + ": " + apache_rockets.bullet_amount;

@@ -11,7 +11,7 @@ public class Text_rockets_uh1 : MonoBehaviour {
 		// Shows the apache_rockets count, and is hidden once crashed.
 		if (!helicopter_script.crashedHelicopter) {
 			renderer.enabled = true;
-			renderer.material.color = new Color(0, 1, (float)0.0F, 2);
+			renderer.material.color = new Color(0, 1, 0, 2);
 			gunCount = ("Rockets" + ": " + apache_rockets.bullet_amount);
 			Text.text = gunCount;
 		}

@@ -18,19 +18,19 @@ public class Text_rpm : MonoBehaviour
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
-				((Component)this).renderer.enabled = true;
+				renderer.enabled = true;
 				// Gives e.g. "ENG RPM:  87 %", with two spaces after the colon.
 				rpms = "ENG RPM:  " + Dashboard_Gauges_Script.rpmInt + " %";
 				Text.text = rpms;
 			}
 			else
 			{
-				((Component)this).renderer.enabled = false;
+				renderer.enabled = false;
 			}
 		}
 		else
 		{
-			((Component)this).renderer.enabled = false;
+			renderer.enabled = false;
 		}
 	}
 }

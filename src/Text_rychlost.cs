@@ -15,19 +15,19 @@ public class Text_rychlost : MonoBehaviour
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
-				((Component)this).renderer.enabled = true;
+				renderer.enabled = true;
 				// A hudColor outside 1 to 3 keeps the previous color.
 				if (HUD_color.hudColor == 1)
 				{
-					((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
+					renderer.material.color = new Color(0f, 1f, 0f, 2f);
 				}
 				if (HUD_color.hudColor == 2)
 				{
-					((Component)this).renderer.material.color = new Color(1f, 0f, 0f, 1f);
+					renderer.material.color = new Color(1f, 0f, 0f, 1f);
 				}
 				if (HUD_color.hudColor == 3)
 				{
-					((Component)this).renderer.material.color = Color.yellow;
+					renderer.material.color = Color.yellow;
 				}
 				// Apache is tested first, so it wins if ka50 is also set. Both show the bare
 				// number with no label or unit.
@@ -51,7 +51,7 @@ public class Text_rychlost : MonoBehaviour
 			}
 			else
 			{
-				((Component)this).renderer.enabled = false;
+				renderer.enabled = false;
 			}
 		}
 		else if (Flir_script.inThird == true)
@@ -60,14 +60,14 @@ public class Text_rychlost : MonoBehaviour
 			// green regardless of hudColor.
 			if (!Text_vyska.ka50)
 			{
-				((Component)this).renderer.material.color = new Color(0f, 1f, 0f, 2f);
+				renderer.material.color = new Color(0f, 1f, 0f, 2f);
 				rychlost = "SPD: " + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f) + " kts";
 				Text.text = rychlost;
-				((Component)this).renderer.enabled = true;
+				renderer.enabled = true;
 			}
 			else
 			{
-				((Component)this).renderer.enabled = false;
+				renderer.enabled = false;
 			}
 		}
 	}

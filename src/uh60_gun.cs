@@ -44,7 +44,7 @@ public class uh60_gun : MonoBehaviour
 
 		// Fires only when shooting is requested, at least 0.07 seconds have passed and ammunition
 		// remains.
-		if ((((GUI_gun_UH60.shooting != true || this.weapon_Fire_Timer < this.weapon_Fire_Delay || uh60_gun.bullet_amount <= 0) ? 1 : 0)) == 0)
+		if (!(GUI_gun_UH60.shooting != true || this.weapon_Fire_Timer < this.weapon_Fire_Delay || uh60_gun.bullet_amount <= 0))
 		{
 			Transform bullet;
 
@@ -58,7 +58,7 @@ public class uh60_gun : MonoBehaviour
 			}
 			else
 			{
-				bullet = ((Transform)UnityEngine.Object.Instantiate(this.bulletPrefab, GameObject.Find("spawnPointOutFlir").transform.position, GameObject.Find("spawnPointOutFlir").transform.rotation));
+				bullet = (Transform)UnityEngine.Object.Instantiate(this.bulletPrefab, GameObject.Find("spawnPointOutFlir").transform.position, GameObject.Find("spawnPointOutFlir").transform.rotation);
 				bullet.rigidbody.AddForce(GameObject.Find("spawnPointOutFlir").transform.forward * 1000);
 				UnityEngine.Object.Instantiate(this.machine_gun_effect, GameObject.Find("spawnPointOutFlir").transform.position, GameObject.Find("spawnPointOutFlir").transform.rotation);
 			}

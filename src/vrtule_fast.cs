@@ -15,7 +15,7 @@ public class vrtule_fast : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((((helicopter_script.rotor_Velocity <= 0.3f || helicopter_script.rotor_Velocity >= 0.45f || Flir_script.inFlir) ? 1 : 0)) == 0)
+		if (!(helicopter_script.rotor_Velocity <= 0.3f || helicopter_script.rotor_Velocity >= 0.45f || Flir_script.inFlir))
 		{
 			this.renderer.enabled = true;
 		}
