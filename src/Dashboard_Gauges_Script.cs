@@ -16,7 +16,7 @@ public class Dashboard_Gauges_Script : MonoBehaviour {
 	/// <summary>Rotor speed in percent.</summary>
 	public static int rpmInt;
 	/// <summary>Fuel left in percent.</summary>
-	public static float fYz;
+	public static float fuelPercent;
 	/// <summary>Set while the bingo fuel note is up; bingo_fuel clears it.</summary>
 	public static bool bingo;
 
@@ -39,10 +39,10 @@ public class Dashboard_Gauges_Script : MonoBehaviour {
 		rychlostInt = (int)(rigidbody.velocity.magnitude * 1.9438f * 2.532f);
 		vyskaInt = (int)(groundHit.distance * 3.281f);
 		rpmInt = (int)(helicopter_script.rotor_Velocity * 100);
-		fYz = Fuel.timerGui / Fuel.gameLength * 100;
+		fuelPercent = Fuel.timerGui / Fuel.gameLength * 100;
 
 		// The note comes once a flight, when a fifth of the tank is left.
-		if (fYz < 20 && bingoCalled == false) {
+		if (fuelPercent < 20 && bingoCalled == false) {
 			bingoCalled = true;
 			bingo = true;
 			Instantiate(bingo_fuel_note);

@@ -84,8 +84,8 @@ public class Landing_hard : MonoBehaviour
 		// 3 is hard, above 1 is perfect.
 		if (collision.relativeVelocity.y > 8)
 		{
-			// No grading happens while fYz is 99 or more.
-			if (!(Dashboard_Gauges_Script.fYz >= 99))
+			// No grading happens while fuelPercent is 99 or more.
+			if (!(Dashboard_Gauges_Script.fuelPercent >= 99))
 			{
 				touched = true;
 				if (takeoff_done == true && touched == true && !helicopter_script.crashedHelicopter)
@@ -99,7 +99,7 @@ public class Landing_hard : MonoBehaviour
 		}
 		else if (collision.relativeVelocity.y > 3)
 		{
-			if (!(Dashboard_Gauges_Script.fYz >= 99))
+			if (!(Dashboard_Gauges_Script.fuelPercent >= 99))
 			{
 				touched = true;
 				if (takeoff_done == true && touched == true && !helicopter_script.crashedHelicopter)
@@ -109,7 +109,7 @@ public class Landing_hard : MonoBehaviour
 				}
 			}
 		}
-		else if (collision.relativeVelocity.y > 1 && !(Dashboard_Gauges_Script.fYz >= 99))
+		else if (collision.relativeVelocity.y > 1 && !(Dashboard_Gauges_Script.fuelPercent >= 99))
 		{
 			touched = true;
 			if (takeoff_done == true && touched == true && !helicopter_script.crashedHelicopter)

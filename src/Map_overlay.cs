@@ -69,12 +69,12 @@ public class Map_overlay : MonoBehaviour
 			{
 				guiTexture.enabled = true;
 			}
-			int num = 0;
+			int touchIndex = 0;
 			Touch[] touches = Input.touches;
-			for (int touchLength = touches.Length; num < touchLength; num++)
+			for (int touchLength = touches.Length; touchIndex < touchLength; touchIndex++)
 			{
 				// A stationary touch on the overlay closes the map.
-				if (touches[num].phase == TouchPhase.Stationary && guiTexture.HitTest(touches[num].position))
+				if (touches[touchIndex].phase == TouchPhase.Stationary && guiTexture.HitTest(touches[touchIndex].position))
 				{
 					Map_script.showMap = false;
 				}

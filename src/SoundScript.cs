@@ -10,9 +10,9 @@ public class SoundScript : MonoBehaviour {
 	/// Pausing stores the playback position. Resuming calls Play first and then seeks, so the sound
 	/// continues from where it stopped.
 	/// </summary>
-	public virtual void OnApplicationPause ( bool tempBool  )   {
+	public virtual void OnApplicationPause ( bool paused  )   {
 
-		if (tempBool)
+		if (paused)
 			currentSoundTime = helicopterSound.time;
 		
 		else {

@@ -4,7 +4,7 @@ using UnityEngine;
 public class Text_fuel : MonoBehaviour {
 	public TextMesh Text;
 	
-	static public string gunCount;
+	static public string fuelText;
 	
 	public virtual void Update ()   {
 		
@@ -24,9 +24,9 @@ public class Text_fuel : MonoBehaviour {
 				if ((HUD_color.hudColor == 3))
 					renderer.material.color = Color.yellow;
 
-				// For example, fYz 73.6 gives "FUEL:  74 %".
-				gunCount = ("FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " " + "%");
-				Text.text = gunCount;
+				// For example, fuelPercent 73.6 gives "FUEL:  74 %".
+				fuelText = ("FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fuelPercent) + " " + "%");
+				Text.text = fuelText;
 			}
 
 			else
@@ -37,8 +37,8 @@ public class Text_fuel : MonoBehaviour {
 			// leave the text unchanged.
 			renderer.material.color = new Color(0, 1, 0, 2);
 			
-			gunCount = ("FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " " + "%");
-			Text.text = gunCount;
+			fuelText = ("FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fuelPercent) + " " + "%");
+			Text.text = fuelText;
 			renderer.enabled = true;
 		}
 		

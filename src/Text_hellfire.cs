@@ -10,7 +10,7 @@ public class Text_hellfire : MonoBehaviour {
 	
 	string napis;
 
-	static public string gunCount;
+	static public string missileText;
 
 	
 	public virtual void Awake ()   {
@@ -52,12 +52,12 @@ public class Text_hellfire : MonoBehaviour {
 
 				// Only the apache uses the upper-case label, and only in cockpit view.
 				if (apache == true)
-					gunCount = (napis_velky + ": " + Create_missile.helfire_number);
+					missileText = (napis_velky + ": " + Create_missile.helfire_number);
 
 				else
-					gunCount = (napis + ": " + Create_missile.helfire_number);
+					missileText = (napis + ": " + Create_missile.helfire_number);
 
-				Text.text = gunCount;
+				Text.text = missileText;
 			}
 
 			else
@@ -68,8 +68,8 @@ public class Text_hellfire : MonoBehaviour {
 			// after a crash.
 			renderer.material.color = new Color(0, 1, 0, 2);
 			renderer.enabled = true;
-			gunCount = (napis + ": " + Create_missile.helfire_number);
-			Text.text = gunCount;
+			missileText = (napis + ": " + Create_missile.helfire_number);
+			Text.text = missileText;
 		}
 		
 	}

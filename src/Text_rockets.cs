@@ -7,7 +7,7 @@ public class Text_rockets : MonoBehaviour
 	public TextMesh Text;
 
 	[NonSerialized]
-	public static string gunCount;
+	public static string rocketText;
 
 	private bool apache;
 
@@ -59,13 +59,13 @@ public class Text_rockets : MonoBehaviour
 				{
 					// The count always comes from apache_rockets.bullet_amount whatever the
 					// vehicle, e.g. "HYDRA: 14".
-					gunCount = napis_velky + ": " + apache_rockets.bullet_amount;
+					rocketText = napis_velky + ": " + apache_rockets.bullet_amount;
 				}
 				else
 				{
-					gunCount = napis + ": " + apache_rockets.bullet_amount;
+					rocketText = napis + ": " + apache_rockets.bullet_amount;
 				}
-				Text.text = gunCount;
+				Text.text = rocketText;
 			}
 			else
 			{
@@ -78,8 +78,8 @@ public class Text_rockets : MonoBehaviour
 			renderer.enabled = true;
 			// Third-person view always uses green and the mixed-case name, so the apache shows
 			// "Hydra" here.
-			gunCount = napis + ": " + apache_rockets.bullet_amount;
-			Text.text = gunCount;
+			rocketText = napis + ": " + apache_rockets.bullet_amount;
+			Text.text = rocketText;
 		}
 	}
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 public class Text_rockets_uh1 : MonoBehaviour {
 	public TextMesh Text;
 	
-	static public string gunCount;
+	static public string rocketText;
 	
 	public virtual void Update ()   {
 
@@ -12,8 +12,8 @@ public class Text_rockets_uh1 : MonoBehaviour {
 		if (!helicopter_script.crashedHelicopter) {
 			renderer.enabled = true;
 			renderer.material.color = new Color(0, 1, 0, 2);
-			gunCount = ("Rockets" + ": " + apache_rockets.bullet_amount);
-			Text.text = gunCount;
+			rocketText = ("Rockets" + ": " + apache_rockets.bullet_amount);
+			Text.text = rocketText;
 		}
 
 		else

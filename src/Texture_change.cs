@@ -8,7 +8,7 @@ public class Texture_change : MonoBehaviour {
 	public Texture whiteTex;
 	static public bool prepinac;
 	
-	bool apache;
+	bool apacheOrKa50;
 
 	void Awake()
 	{
@@ -19,7 +19,7 @@ public class Texture_change : MonoBehaviour {
 		WHOT = GameObject.Find("FLIR_WHOT");
 
 		
-		if (PlayerPrefs.GetString("vehicle") == "apache" || PlayerPrefs.GetString("vehicle") == "ka50") apache = true; else apache = false;	
+		if (PlayerPrefs.GetString("vehicle") == "apache" || PlayerPrefs.GetString("vehicle") == "ka50") apacheOrKa50 = true; else apacheOrKa50 = false;	
 
 
         
@@ -31,7 +31,7 @@ public class Texture_change : MonoBehaviour {
 		
 		// Only apache and ka50 vehicles reach this. For other vehicles the material is never
 		// changed after Awake.
-		if (apache == true)
+		if (apacheOrKa50 == true)
 		{
 		if (Flir_script.inFlir == true)
 		{

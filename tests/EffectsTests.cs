@@ -50,13 +50,13 @@ public class EffectsTests : GameTest
         // A hard landing with the tank still at 99 % or more earns nothing.
         Climb(13);
         Descend(5.5f);
-        Assert.True(Dashboard_Gauges_Script.fYz >= 99);
+        Assert.True(Dashboard_Gauges_Script.fuelPercent >= 99);
         Assert.Equal(0, Plays("_Achievements"));
         Assert.Equal(1, landing.sound_Land_Hard_Gear.plays);
 
         Climb(13);
         Hold(13, 18);
-        Assert.True(Dashboard_Gauges_Script.fYz < 99);
+        Assert.True(Dashboard_Gauges_Script.fuelPercent < 99);
         Descend(11);
         Assert.Equal(1, PlayerPrefs.GetInt("landing"));
         Assert.Equal(1, Plays("_Achievements"));

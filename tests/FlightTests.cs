@@ -234,17 +234,17 @@ public class FlightTests : GameTest, IDisposable
         Load("Level_12_uh60");
         Host.Tap("engine_button");
         Host.Seconds(3.2f);
-        float idle = Dashboard_Gauges_Script.fYz;
+        float idle = Dashboard_Gauges_Script.fuelPercent;
         Host.Seconds(1);
-        Assert.Equal(idle, Dashboard_Gauges_Script.fYz);
+        Assert.Equal(idle, Dashboard_Gauges_Script.fuelPercent);
         SetLever(0.38f);
         Host.Seconds(2);
-        float burning = Dashboard_Gauges_Script.fYz;
+        float burning = Dashboard_Gauges_Script.fuelPercent;
         Host.Seconds(1);
-        Assert.InRange(burning - Dashboard_Gauges_Script.fYz, 20, 30);
+        Assert.InRange(burning - Dashboard_Gauges_Script.fuelPercent, 20, 30);
 
         for (int i = 0; i < 500 && !Dashboard_Gauges_Script.bingo; i++) Host.Frame();
-        Assert.True(Dashboard_Gauges_Script.fYz < 20);
+        Assert.True(Dashboard_Gauges_Script.fuelPercent < 20);
         GameObject note = Find("bingo_fuel(Clone)");
         Assert.True(note.guiTexture.enabled);
         var steps = new System.Collections.Generic.List<float> { Rotor };
@@ -272,14 +272,14 @@ public class FlightTests : GameTest, IDisposable
         StartAndRaise(0.38f);
         Host.Seconds(6);
         SetLever(0.1f);
-        Assert.True(Dashboard_Gauges_Script.fYz < 95, $"fuel {Dashboard_Gauges_Script.fYz}");
+        Assert.True(Dashboard_Gauges_Script.fuelPercent < 95, $"fuel {Dashboard_Gauges_Script.fuelPercent}");
         Assert.True(Refuel_Script.inRefuelCollider && Refuel_Script.refuelReady);
         Assert.True(button.enabled);
         oh6_gun.bullet_amount = uh60_gun.bullet_amount = apache_gun.bullet_amount = 0;
         apache_rockets.bullet_amount = Create_missile.helfire_number = -1;
         Host.Tap(button);
         Host.Frame();
-        Assert.Equal(100, Dashboard_Gauges_Script.fYz);
+        Assert.Equal(100, Dashboard_Gauges_Script.fuelPercent);
         Assert.Equal((2000, 2500, 1200), (oh6_gun.bullet_amount, uh60_gun.bullet_amount, apache_gun.bullet_amount));
         Assert.Equal(apache_rockets.default_amount, apache_rockets.bullet_amount);
         Assert.Equal(Create_missile.default_amount, Create_missile.helfire_number);
@@ -295,11 +295,11 @@ public class FlightTests : GameTest, IDisposable
         Host.Seconds(3);
         SetLever(0.1f);
         Host.Seconds(6);
-        float landed = Dashboard_Gauges_Script.fYz;
+        float landed = Dashboard_Gauges_Script.fuelPercent;
         // The short flight burns its own fuel only; the refill is not taken back.
         Assert.True(landed < 100 && landed > 50 && Heli.transform.position.y < 1, $"fuel {landed}");
         Host.Seconds(3);
-        Assert.Equal(landed, Dashboard_Gauges_Script.fYz);
+        Assert.Equal(landed, Dashboard_Gauges_Script.fuelPercent);
         Assert.Empty(Host.errors);
     }
 }
