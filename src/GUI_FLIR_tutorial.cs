@@ -75,7 +75,7 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 		// show stops this firing twice; camera switching stays paused until Wait ends.
 		if (NOTE_refuel.refuel_gone == true && !show)
 		{
-			StartCoroutine_Auto(Fade(0, 1f, 2f));
+			StartCoroutine(Fade(0, 1f, 2f));
 			pause_camera_switch = true;
 			show = true;
 		}
@@ -83,15 +83,15 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 		{
 			if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 			{
-				StartCoroutine_Auto(Wait());
+				StartCoroutine(Wait());
 			}
-			StartCoroutine_Auto(Delay());
+			StartCoroutine(Delay());
 		}
 		if (delayed == true)
 		{
 			flir_gone = true;
-			StartCoroutine_Auto(Fade(1f, 0, 2f));
-			StartCoroutine_Auto(Wait());
+			StartCoroutine(Fade(1f, 0, 2f));
+			StartCoroutine(Wait());
 		}
 	}
 
@@ -121,7 +121,7 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 	public virtual IEnumerator Wait()
 	{
 		// Fade-out finishes before camera switching resumes and the note is destroyed.
-		yield return StartCoroutine_Auto(Fade(1f, 0, 2f));
+		yield return StartCoroutine(Fade(1f, 0, 2f));
 		pause_camera_switch = false;
 		UnityEngine.Object.Destroy(gameObject);
 	}

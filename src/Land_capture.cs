@@ -32,13 +32,13 @@ public class Land_capture : MonoBehaviour
 				show = true;
 				// The show flag makes this run only once, so the banner sequence starts a single
 				// time.
-				this.StartCoroutine_Auto(Delay());
+				this.StartCoroutine(Delay());
 			}
 		}
 		else if (target_waypoint.missionNr == 6 && uaz1 == null && uaz2 == null && !terrorist[0].rigidbody && !terrorist[1].rigidbody && !terrorist[2].rigidbody && !terrorist[3].rigidbody && !terrorist[4].rigidbody && !show)
 		{
 			show = true;
-			this.StartCoroutine_Auto(Delay());
+			this.StartCoroutine(Delay());
 		}
 	}
 
@@ -48,7 +48,7 @@ public class Land_capture : MonoBehaviour
 		audio.Play();
 		guiTexture.enabled = true;
 		// The banner stays on for the whole fade, then 7 more seconds, and is then hidden.
-		yield return this.StartCoroutine_Auto(Fade(1f, 0f, 2f));
+		yield return this.StartCoroutine(Fade(1f, 0f, 2f));
 		yield return null;
 		yield return new WaitForSeconds(7f);
 		guiTexture.enabled = false;

@@ -21,7 +21,7 @@ public class Land_rescue : MonoBehaviour
 		if (!Mission_failed.missionFailed && Complete_mission_5.splneno == true && !helicopter_script.crashedHelicopter && !show)
 		{
 			show = true;
-			this.StartCoroutine_Auto(Delay());
+			this.StartCoroutine(Delay());
 		}
 	}
 
@@ -32,7 +32,7 @@ public class Land_rescue : MonoBehaviour
 		guiTexture.enabled = true;
 		// The timing matches Land_capture. The fade takes about 8 seconds at speed 0.125 per
 		// second, followed by a 7-second hold.
-		yield return this.StartCoroutine_Auto(Fade(1f, 0f, 2f));
+		yield return this.StartCoroutine(Fade(1f, 0f, 2f));
 		yield return null;
 		yield return new WaitForSeconds(7f);
 		guiTexture.enabled = false;

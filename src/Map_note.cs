@@ -33,12 +33,12 @@ public class Map_note : MonoBehaviour
 		}
 		// Delay is started every frame. Instances that begin before the flag is set still wait and
 		// show the note.
-		this.StartCoroutine_Auto(Delay());
+		this.StartCoroutine(Delay());
 		if (map_note_show == true)
 		{
 			// Once shown, a turn-off coroutine is also started every frame. The note is hidden 7
 			// seconds after the first one started.
-			this.StartCoroutine_Auto(mapNoteTurnOff());
+			this.StartCoroutine(mapNoteTurnOff());
 		}
 	}
 

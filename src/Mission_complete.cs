@@ -79,7 +79,7 @@ public class Mission_complete : MonoBehaviour
                         // clears it.
                         PlayerPrefs.SetInt("level0", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -95,7 +95,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 1);
                         PlayerPrefs.SetInt("level1", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -111,7 +111,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 2);
                         PlayerPrefs.SetInt("level2", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -127,7 +127,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 3);
                         PlayerPrefs.SetInt("level3", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -144,7 +144,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 4);
                         PlayerPrefs.SetInt("level4", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -160,7 +160,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 5);
                         PlayerPrefs.SetInt("level5", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -176,7 +176,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 6);
                         PlayerPrefs.SetInt("level6", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -192,7 +192,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 7);
                         PlayerPrefs.SetInt("level7", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -209,7 +209,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 8);
                         PlayerPrefs.SetInt("level8", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -226,7 +226,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 9);
                         PlayerPrefs.SetInt("level9", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -244,7 +244,7 @@ public class Mission_complete : MonoBehaviour
                         PlayerPrefs.SetInt("mission_complete", 10);
                         PlayerPrefs.SetInt("level10", 1);
                         Mission_complete.missionComplete = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -264,7 +264,7 @@ public class Mission_complete : MonoBehaviour
         showGUI = true;
         // Fade(1, 0, 2) takes about 8 seconds because Fade advances at 0.25/duration per second;
         // the 7-second wait only starts after the fade ends.
-        yield return StartCoroutine_Auto(Fade(1f, 0f, 2f));
+        yield return StartCoroutine(Fade(1f, 0f, 2f));
         yield return null;
         yield return new WaitForSeconds(7);
         guiTexture.enabled = false;

@@ -57,7 +57,7 @@ public class Mission_failed : MonoBehaviour
                     if (!target.renderer.enabled)
                     {
                         Mission_failed.missionFailed = true;
-                        this.StartCoroutine_Auto(Delay());
+                        this.StartCoroutine(Delay());
                     }
                 }
             }
@@ -68,7 +68,7 @@ public class Mission_failed : MonoBehaviour
                 if (this.target == null)
                 {
                     Mission_failed.missionFailed = true;
-                    this.StartCoroutine_Auto(Delay());
+                    this.StartCoroutine(Delay());
                 }
             }
             if (target_waypoint.missionNr == 4)
@@ -76,7 +76,7 @@ public class Mission_failed : MonoBehaviour
                 if (this.target == null)
                 {
                     Mission_failed.missionFailed = true;
-                    this.StartCoroutine_Auto(Delay());
+                    this.StartCoroutine(Delay());
                 }
             }
             // Mission 5 fails on the static friendly_fire flag that Mission_failed_targets sets.
@@ -85,7 +85,7 @@ public class Mission_failed : MonoBehaviour
                 if (Mission_failed_targets.friendly_fire == true)
                 {
                     Mission_failed.missionFailed = true;
-                    this.StartCoroutine_Auto(Delay());
+                    this.StartCoroutine(Delay());
                 }
             }
         }
@@ -98,7 +98,7 @@ public class Mission_failed : MonoBehaviour
         guiTexture.enabled = true;
         guiTexture.texture = GUI_missionFailed;
         showGUI = true;
-        yield return StartCoroutine_Auto(Fade(1f, 0f, 2f));
+        yield return StartCoroutine(Fade(1f, 0f, 2f));
         yield return null;
         yield return new WaitForSeconds(7);
         guiTexture.enabled = false;

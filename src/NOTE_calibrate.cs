@@ -38,7 +38,7 @@ public class NOTE_calibrate : MonoBehaviour
             guiTexture.pixelInset = new Rect(-20, 0, 300, 100);
         }
         guiTexture.texture = tex;
-        yield return StartCoroutine_Auto(Fade(1f, 0f, 2f));
+        yield return StartCoroutine(Fade(1f, 0f, 2f));
     }
 
     public void Update()
@@ -51,7 +51,7 @@ public class NOTE_calibrate : MonoBehaviour
         {
         	// Runs every frame, so a new 5-second Wait starts each frame; the first one to finish
         	// destroys the object.
-        	this.StartCoroutine_Auto(this.Wait());
+        	this.StartCoroutine(this.Wait());
         }
     }
 

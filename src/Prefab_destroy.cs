@@ -13,7 +13,7 @@ public class Prefab_destroy : UnityEngine.MonoBehaviour
     {
         if (movable == true)
         {
-            StartCoroutine_Auto(Delay());
+            StartCoroutine(Delay());
         }
     }
     

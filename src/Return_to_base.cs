@@ -35,7 +35,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                     if (!this.show)
                     {
                         this.show = true;
-                        StartCoroutine_Auto(Delay());
+                        StartCoroutine(Delay());
                     }
                 }
             }
@@ -50,7 +50,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                     if (!this.show)
                     {
                         this.show = true;
-                        StartCoroutine_Auto(Delay());
+                        StartCoroutine(Delay());
                     }
                 }
             }
@@ -66,7 +66,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                         if (!this.show)
                         {
                             this.show = true;
-                            StartCoroutine_Auto(Delay());
+                            StartCoroutine(Delay());
                         }
                     }
                 }
@@ -83,7 +83,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                         if (!this.show)
                         {
                             this.show = true;
-                            StartCoroutine_Auto(Delay());
+                            StartCoroutine(Delay());
                         }
                     }
                 }
@@ -100,7 +100,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                         if (!this.show)
                         {
                             this.show = true;
-                            StartCoroutine_Auto(Delay());
+                            StartCoroutine(Delay());
                         }
                     }
                 }
@@ -120,7 +120,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                             // is what shows.
                             this.guiTexture.texture = tex;
                             this.show = true;
-                            StartCoroutine_Auto(Delay());
+                            StartCoroutine(Delay());
                         }
                     }
                 }
@@ -135,7 +135,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                         {
                             this.guiTexture.texture = tex_2;
                             this.show2 = true;
-                            StartCoroutine_Auto(Delay());
+                            StartCoroutine(Delay());
                         }
                     }
                 }
@@ -150,7 +150,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                     if (!this.show)
                     {
                         this.show = true;
-                        StartCoroutine_Auto(Delay());
+                        StartCoroutine(Delay());
                     }
                 }
             }
@@ -164,7 +164,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                     if (!this.show)
                     {
                         this.show = true;
-                        StartCoroutine_Auto(Delay());
+                        StartCoroutine(Delay());
                     }
                 }
             }
@@ -179,7 +179,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                     {
                         this.guiTexture.texture = tex;
                         this.show = true;
-                        StartCoroutine_Auto(Delay());
+                        StartCoroutine(Delay());
                     }
                 }
             }
@@ -194,7 +194,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                     {
                         this.guiTexture.texture = tex;
                         this.show = true;
-                        StartCoroutine_Auto(Delay());
+                        StartCoroutine(Delay());
                     }
                 }
             }
@@ -208,7 +208,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
                         {
                             this.guiTexture.texture = tex_2;
                             this.show2 = true;
-                            StartCoroutine_Auto(Delay());
+                            StartCoroutine(Delay());
                         }
                     }
                 }
@@ -227,7 +227,7 @@ public class Return_to_base : UnityEngine.MonoBehaviour
         this.guiTexture.enabled = true;
         // Alpha goes from 1 to 0. With speed 0.25 / 2 = 0.125 per second, the fade takes about 8
         // s, not 2.
-        yield return StartCoroutine_Auto(Fade(1f, 0, 2f));
+        yield return StartCoroutine(Fade(1f, 0, 2f));
         yield return null;
         yield return new UnityEngine.WaitForSeconds(7);
         this.guiTexture.enabled = false;

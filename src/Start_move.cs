@@ -6,7 +6,7 @@ public class Start_move : MonoBehaviour {
 	
 	public virtual void Start ()   {
 
-		StartCoroutine_Auto(Delay());
+		StartCoroutine(Delay());
 	}
 
 	

@@ -29,10 +29,10 @@ public class Target_note : MonoBehaviour {
 		// This fires only once the view note is gone. It starts new coroutines every frame while
 		// that holds, so several can wait at once.
 		if (Target_view_note.target_view_note_gone == true) {
-			StartCoroutine_Auto(Delay());
+			StartCoroutine(Delay());
 
 			if (target_note_show == true)
-				StartCoroutine_Auto(TargetNoteTurnOff());
+				StartCoroutine(TargetNoteTurnOff());
 		}
 
 	}

@@ -24,12 +24,12 @@ public class Target_view_note : MonoBehaviour {
 		
 		// A new Delay starts every frame. Until the show flag is set, 3 s and one frame later,
 		// each frame adds another waiting coroutine.
-		StartCoroutine_Auto(Delay());
+		StartCoroutine(Delay());
 
 		// Once shown, every frame starts a 4-second turn-off. The first to finish hides the note
 		// and sets the flag Target_note waits for.
 		if (target_view_note_show == true)
-			StartCoroutine_Auto(TargetViewNoteTurnOff());
+			StartCoroutine(TargetViewNoteTurnOff());
 		
 	}
 

@@ -28,10 +28,10 @@ public class pedals_note : MonoBehaviour
         {
             if (tilt_note_side.tilt_side_note_gone == true)
             {
-                StartCoroutine_Auto(Delay());
+                StartCoroutine(Delay());
 
                 if (pedals_note_show == true)
-                    StartCoroutine_Auto(PedalsNoteTurnOff());
+                    StartCoroutine(PedalsNoteTurnOff());
             }
         }
         else

@@ -95,7 +95,7 @@ public class raketomet_rotation : MonoBehaviour
             Instantiate(rocketPrefab, transform.Find("spawnPoint").transform.position, transform.Find("spawnPoint").transform.rotation);
             incoming_missile.showNote = true;
             fired = true;
-            StartCoroutine_Auto(Delay());
+            StartCoroutine(Delay());
         }
     }
 }

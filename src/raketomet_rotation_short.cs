@@ -64,7 +64,7 @@ public class raketomet_rotation_short : MonoBehaviour
             Instantiate(rocketPrefab, transform.Find("spawnPoint_short").transform.position, transform.Find("spawnPoint_short").transform.rotation);
             incoming_missile.showNote = true;
             fired = true;
-            StartCoroutine_Auto(Delay());
+            StartCoroutine(Delay());
         }
     }
 }

@@ -66,7 +66,7 @@ public class raketomet_rotation_short_2 : MonoBehaviour
             Instantiate(rocketPrefab, transform.Find("spawnPoint_short_2").transform.position, transform.Find("spawnPoint_short_2").transform.rotation);
             incoming_missile.showNote = true;
             fired = true;
-            StartCoroutine_Auto(Delay());
+            StartCoroutine(Delay());
         }
     }
 }

@@ -31,10 +31,10 @@ public class waypoint_note : MonoBehaviour
         {
             if (pedals_note.pedals_note_gone == true)
             {
-                StartCoroutine_Auto(Delay());
+                StartCoroutine(Delay());
 
                 if (waypoint_note_show == true)
-                    StartCoroutine_Auto(WaypointNoteTurnOff());
+                    StartCoroutine(WaypointNoteTurnOff());
             }
         }
         else

@@ -149,7 +149,6 @@ namespace UnityEngine
         public bool useGUILayout = true;
 
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) => Host.StartCoroutine(this, routine);
 
         /// <summary>Calls the named method on this behaviour after `time` seconds of game time.</summary>
         public void Invoke(string methodName, float time) => Host.Invoke(this, methodName, time);
