@@ -2,7 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public class SafeArea : MonoBehaviour {
-	static public bool inSafeArea = new bool();
+	static public bool inSafeArea;
 	
 	public virtual void Awake ()   {
 

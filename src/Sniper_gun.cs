@@ -2,7 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public class Sniper_gun : MonoBehaviour {
-	static public RaycastHit hit = new RaycastHit();
+	static public RaycastHit hit;
 
 	public GameObject sniper_gun_icon;
 	

@@ -4,7 +4,7 @@ using UnityEngine;
 public class SoundScript : MonoBehaviour {
 	public AudioSource helicopterSound;
 	
-	float currentSoundTime = new float();
+	float currentSoundTime;
 	
 	/// <summary>
 	/// Pausing stores the playback position. Resuming calls Play first and then seeks, so the sound
